@@ -6,9 +6,6 @@ using System.Resources;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
-using BarcodeLib;
 using System.Runtime.InteropServices;
 
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
-using Barcode;
 using ThoughtWorks.QRCode.Codec;
 
 namespace BarcodeGenerator

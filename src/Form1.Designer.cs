@@ -219,7 +219,7 @@ namespace BarcodeGenerator {
         private System.Windows.Forms.Label imageLabelNew;
         private System.Windows.Forms.Label imageLableOpen;
 
-        private object parent;
+        private System.Windows.Forms.Form parent;
         private int progress;
         private int actualHeight;
         private bool barcodeException;
@@ -238,7 +238,7 @@ namespace BarcodeGenerator {
         private bool labelChanged;
         private System.Drawing.Printing.PrintDocument printDoc;
         private System.Drawing.Printing.PrinterSettings printerSettings;
-        private bool firstLoad;
+        private bool firstLoad = true;
         private bool printOutOfPage;
         private float topMargin;
         private float leftMargin;
@@ -271,7 +271,6 @@ namespace BarcodeGenerator {
         private float horizontalGap1;
         private float verticalGap1;
         private bool listChanged;
-        private CreatingImagesForm ciForm;
         private string seqPerfixText;
         private string seqSuffixText;
         private string seqFromText;

@@ -98,7 +98,7 @@ namespace BarcodeGenerator
 
 		private int defaultPrinterDPI = 100;
 
-		public Form1(object o)
+		public Form1(Form o)
 		{
 			InitializeComponent();
 			parent = o;
