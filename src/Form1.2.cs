@@ -74,9 +74,7 @@ namespace BarcodeGenerator
 
                         SizeF eSize = mie.Graphics.MeasureString(text.Substring(6, 5), barcodeFont);
                         float eWdith = eSize.Width;
-                        // The right group is centred using the width of the left group, not its
-                        // own; the two groups match only when both strings measure the same.
-                        g.DrawString("" + text.Substring(6, 5), barcodeFont, tBrush, 58 * (int)barWidth.Value + ((42) * (int)barWidth.Value - fWidth) / 2, 0);
+                        g.DrawString("" + text.Substring(6, 5), barcodeFont, tBrush, 58 * (int)barWidth.Value + ((42) * (int)barWidth.Value - eWdith) / 2, 0);
 
                         // The trailing check digit is drawn only when it is not both auto-added
                         // and hidden.

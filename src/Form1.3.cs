@@ -916,9 +916,9 @@ namespace BarcodeGenerator
         private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)
         {
             newProjectVal = getProjectValue();
-            // SelectedIndex here is still the tab being left, because Selecting runs before the
-            // switch.
-            if (barcodeException && tabControl1.SelectedIndex == 2)
+            // e.TabPageIndex is the tab being selected; SelectedIndex is still the tab being left,
+            // because Selecting runs before the switch.
+            if (barcodeException && e.TabPageIndex == 2)
             {
                 MessageBox.Show("Please Enter Right Barcode", "Barcode Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tabControl1.SelectedIndex = 0;
@@ -927,7 +927,7 @@ namespace BarcodeGenerator
             // The images are rebuilt only when the list changed. Each code is drawn through the
             // same draw() path as the single image, and the result is stored in imageArray.
             if (listChanged && barcodeFromList.Checked)
-                if (tabControl1.SelectedIndex == 2)
+                if (e.TabPageIndex == 2)
                 {
                     creatingList = true;
                     imageArray = new Image[barcodeList.Items.Count];

@@ -847,7 +847,7 @@ namespace BarcodeGenerator
                 if (imp.barcodeList == true)
                     button2_Click( sender, e);
                 else
-                    captionListB_Click( sender, e);
+                    openCaptionListB_Click( sender, e);
                 tabControl1.SelectedIndex = 1;
             }
         }

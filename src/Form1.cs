@@ -248,7 +248,7 @@ namespace BarcodeGenerator
 					}
 					break;
 				case 3:
-					barcode = BarcodeFactory.GetBarcode(Symbology.JAN13);
+					barcode = BarcodeFactory.GetBarcode(Symbology.EAN8);
 					if (validateText())
 					{
 						drawErrorImage();
@@ -264,17 +264,16 @@ namespace BarcodeGenerator
 					}
 					break;
 				case 4:
-					// This case does not assign barcodeText, so the text strip keeps the previous
-					// value.
 					barcode = BarcodeFactory.GetBarcode(Symbology.GLOBALTRADEITEMNUMBER);
 					if (validateText())
 					{
 						drawErrorImage();
 						return;
 					}
+					barcodeText = barcodeValueBoxText;
 					break;
 				case 5:
-					barcode = BarcodeFactory.GetBarcode(Symbology.EAN8);
+					barcode = BarcodeFactory.GetBarcode(Symbology.EAN128);
 					if (validateText())
 					{
 						drawErrorImage();

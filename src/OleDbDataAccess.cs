@@ -20,7 +20,7 @@ namespace BarcodeGenerator
         /// </summary>
         string connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath + "\\Resources\\labels.mdb" + ";" + ";Jet OLEDB:Database Password=<DATABASE_PASSWORD>;";
 
-        public bool InsertOrUpdateData(string query, string tablename)
+        public bool InsertOrUpdateData(string query, string tablename, params OleDbParameter[] parameters)
         {
             bool flag = false;
 
@@ -29,6 +29,7 @@ namespace BarcodeGenerator
                 Connection = new OleDbConnection(connString);
                 Connection.Open();
                 command = new OleDbCommand(query, Connection);
+                command.Parameters.AddRange(parameters);
                 // Returns true only when at least one row changed; an update matching zero rows
                 // counts as failure, the same as an exception.
                 int rows = command.ExecuteNonQuery();

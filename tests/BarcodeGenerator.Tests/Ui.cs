@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BarcodeGenerator.Tests
+{
+    /// <summary>
+    /// Runs each test on one STA thread, as the program's UI thread, starts Form1 as Program does,
+    /// reaches its private members, and answers modal dialogs from a timer.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            // The program reads Resources/labels.mdb beside its start path, which under the test
+            // host is the host's folder: put a fresh copy of the database there.
+            string resources = Path.Combine(Application.StartupPath, "Resources");
+            Directory.CreateDirectory(resources);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "labels.mdb"), Database, true);
+            var thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public static string Database => Path.Combine(Application.StartupPath, "Resources", "labels.mdb");
+
+        public static void Run(Action test)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try { test(); }
+                catch (Exception e) { error = e is TargetInvocationException ? e.InnerException : e; }
+                done.Set();
+            });
+            done.Wait();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Runs test with a shown Form1, disposed afterwards without the exit prompt.</summary>
+        public static void WithForm(Action<Form1> test)
+        {
+            Run(() =>
+            {
+                var form = new Form1(new Form());
+                try
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    test(form);
+                }
+                finally
+                {
+                    typeof(Form).GetMethod("Dispose", All, null, new[] { typeof(bool) }, null).Invoke(form, new object[] { true });
+                }
+            });
+        }
+
+        public static T Get<T>(this object o, string name) => (T)Field(o, name).GetValue(o);
+
+        public static void Set(this object o, string name, object value) => Field(o, name).SetValue(o, value);
+
+        public static object Call(this object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, All).Invoke(o, args);
+
+        /// <summary>Calls an event handler as its control would.</summary>
+        public static void Click(this Form1 form, string handler) => form.Call(handler, form, EventArgs.Empty);
+
+        static FieldInfo Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All);
+                if (f != null)
+                    return f;
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Answers the next shown form that matches with answer, from a timer, so a modal dialog
+        /// the code under test opens does not wait for a person.
+        /// </summary>
+        public static void Answer(Func<Form, bool> match, Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Visible && match(form))
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer(form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public static void Answer<T>(Action<T> answer) where T : Form => Answer(f => f is T, f => answer((T)f));
+
+        /// <summary>Answers the next message box with result and keeps its text in messages.</summary>
+        public static void AnswerMessage(DialogResult result, System.Collections.Generic.List<string> messages = null) =>
+            Answer(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                messages?.Add(f.Get<string>("msgbox_text"));
+                f.DialogResult = result;
+            });
+    }
+}
