@@ -17,7 +17,7 @@ namespace BarcodeGenerator
         public static bool demoVersion = true;
         public static string keyName = "BarcodeGeneratorIL";
         public static string websiteURL = "www.samplevendor.example";
-        public static string buyPage = "www.samplevendor.example/barcode-software.htm";
+        public static string buyPage = "http://www.samplevendor.example/barcode-software.htm";
         public static string softwareVersion = "Version: 4.5.2.1";
         public static string companyName = "Sample Vendor Softwares";
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -76,7 +77,7 @@ namespace BarcodeGenerator.Tests
             o.GetType().GetMethod(name, All).Invoke(o, args);
 
         /// <summary>Calls an event handler as its control would.</summary>
-        public static void Click(this Form1 form, string handler) => form.Call(handler, form, EventArgs.Empty);
+        public static void Raise(this Form1 form, string handler) => form.Call(handler, form, EventArgs.Empty);
 
         static FieldInfo Field(object o, string name)
         {
@@ -113,6 +114,20 @@ namespace BarcodeGenerator.Tests
         }
 
         public static void Answer<T>(Action<T> answer) where T : Form => Answer(f => f is T, f => answer((T)f));
+
+        /// <summary>Clicks the button with text on a shown dialog.</summary>
+        public static void Press(this Control dialog, string text) => Controls(dialog).OfType<Button>().First(b => b.Text == text).PerformClick();
+
+        public static System.Collections.Generic.IEnumerable<Control> Controls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+
+        /// <summary>Answers the next open or save file dialog with path, pressing button ("Open" or "Save").</summary>
+        public static void AnswerFile(string path, string button) =>
+            Answer(f => f.GetType().Name == "DialogForm" && Controls(f).OfType<Button>().Any(b => b.Text == button), f =>
+            {
+                f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                f.Press(button);
+            });
 
         /// <summary>Answers the next message box with result and keeps its text in messages.</summary>
         public static void AnswerMessage(DialogResult result, System.Collections.Generic.List<string> messages = null) =>
