@@ -20,6 +20,8 @@ namespace BarcodeGenerator
         /// </summary>
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono's printing to CUPS starts each page on the previous page's drawing.
+            e.Graphics.Clear(Color.White);
             var leftMargin = (float)leftMar.Value * defaultPrinterDPI;
             var topMargin = (float)topMar.Value * defaultPrinterDPI;
             labelPrintHeight = (float)Lheight.Value * defaultPrinterDPI;
