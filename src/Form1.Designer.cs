@@ -1121,7 +1121,6 @@ namespace BarcodeGenerator {
             this.columnBox.ValueChanged += new System.EventHandler(this.columnBox_ValueChanged);
             // autoAllign
             this.autoAllign.AutoSize = true;
-            this.autoAllign.Checked = true;
             this.autoAllign.Location = new System.Drawing.Point(10, 48);
             this.autoAllign.Name = "autoAllign";
             this.autoAllign.Text = "Auto Align";
@@ -1145,7 +1144,6 @@ namespace BarcodeGenerator {
             this.measurePanel.Controls.Add(this.hPit);
             this.measurePanel.Controls.Add(this.label37);
             this.measurePanel.Controls.Add(this.vPit);
-            this.measurePanel.Enabled = false;
             this.measurePanel.Location = new System.Drawing.Point(6, 72);
             this.measurePanel.Name = "measurePanel";
             this.measurePanel.Size = new System.Drawing.Size(390, 82);
@@ -1280,26 +1278,22 @@ namespace BarcodeGenerator {
             this.label31.Location = new System.Drawing.Point(10, 168);
             this.label31.Name = "label31";
             this.label31.Text = "Label Product:";
-            this.label31.Visible = false;
             // labelProductNameL
             this.labelProductNameL.AutoSize = true;
             this.labelProductNameL.Location = new System.Drawing.Point(96, 168);
             this.labelProductNameL.Name = "labelProductNameL";
             this.labelProductNameL.Text = "Custom Label";
-            this.labelProductNameL.Visible = false;
             // selectLabelB
             this.selectLabelB.Location = new System.Drawing.Point(10, 195);
             this.selectLabelB.Name = "selectLabelB";
             this.selectLabelB.Size = new System.Drawing.Size(120, 25);
             this.selectLabelB.Text = "Select Label";
-            this.selectLabelB.Visible = false;
             this.selectLabelB.Click += new System.EventHandler(this.selectLabelB_Click);
             // marginPictureBox
             this.marginPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.marginPictureBox.Location = new System.Drawing.Point(326, 160);
             this.marginPictureBox.Name = "marginPictureBox";
             this.marginPictureBox.Size = new System.Drawing.Size(64, 64);
-            this.marginPictureBox.Visible = false;
             // groupBox5
             this.groupBox5.Controls.Add(this.label12);
             this.groupBox5.Controls.Add(this.printerNameL);

@@ -1,0 +1,200 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZXing;
+
+namespace BarcodeGenerator.Tests
+{
+    public class RenderingTests
+    {
+        static readonly Func<Color, bool> Dark = c => c.R < 80 && c.G < 80 && c.B < 80;
+        static readonly Func<Color, bool> Red = c => c.R > 200 && c.G < 80 && c.B < 80;
+        static readonly Func<Color, bool> Blue = c => c.B > 200 && c.R < 60 && c.G < 60;
+
+        /// <summary>The leftmost x in the top rows where match holds, or -1.</summary>
+        static int FirstX(Image image, int rows, Func<Color, bool> match)
+        {
+            var bitmap = (Bitmap)image;
+            for (int x = 0; x < bitmap.Width; x++)
+            {
+                for (int y = 0; y < Math.Min(rows, bitmap.Height); y++)
+                {
+                    if (match(bitmap.GetPixel(x, y)))
+                    {
+                        return x;
+                    }
+                }
+            }
+            return -1;
+        }
+
+        static bool Has(Image image, Func<Color, bool> match) => FirstX(image, image.Height, match) >= 0;
+
+        static Image Picture(Form1 form) => form.Get<PictureBox>("pictureBox1").Image;
+
+        static void Type(Form1 form, int style, string value)
+        {
+            form.Get<ComboBox>("styleList").SelectedIndex = style;
+            form.Get<TextBox>("barcodeValueBox").Text = value;
+        }
+
+        [Fact]
+        public void StyleAndValueRedrawOrShowTheErrorPicture()
+        {
+            Ui.WithForm(form =>
+            {
+                Image before = Picture(form);
+                Type(form, 9, "ABC-123");
+                Assert.NotSame(before, Picture(form));
+                Assert.False(form.Get<bool>("barcodeException"));
+                Assert.Equal("", form.Get<TextBox>("messageBox").Text);
+
+                Type(form, 0, "123");
+                Assert.Equal("Please enter 11 Digits(0-9) only. The 12th Digit is Checksum Digit", form.Get<TextBox>("messageBox").Text);
+                Assert.True(Has(Picture(form), Red));
+                Assert.False(Has(Picture(form), Dark));
+            });
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void UpcAIsItsModulesAndQuietZonesWide(int barWidth)
+        {
+            Ui.WithForm(form =>
+            {
+                form.Get<CheckBox>("hideCaptionBox").Checked = true;
+                form.Get<NumericUpDown>("barWidth").Value = barWidth;
+                Assert.Equal((95 + 2 * 9) * barWidth, Picture(form).Width);
+            });
+        }
+
+        [Fact]
+        public void PostnetGrowsWithItsDigits()
+        {
+            Ui.WithForm(form =>
+            {
+                Type(form, 16, "12345");
+                Assert.False(form.Get<bool>("barcodeException"));
+                int width = Picture(form).Width;
+                Type(form, 16, "123456789");
+                Assert.False(form.Get<bool>("barcodeException"));
+                Assert.True(Picture(form).Width > width);
+            });
+        }
+
+        [Fact]
+        public void QrCodeStyleDrawsAReadableQrCode()
+        {
+            Ui.WithForm(form =>
+            {
+                Type(form, 25, "Hello QR 42");
+                Result result = new BarcodeReader().Decode((Bitmap)Picture(form));
+                Assert.Equal(BarcodeFormat.QR_CODE, result.BarcodeFormat);
+                Assert.Equal("Hello QR 42", result.Text);
+            });
+        }
+
+        [Fact]
+        public void Ean8DrawsSevenDigitsAndItsCheckDigit()
+        {
+            Ui.WithForm(form =>
+            {
+                Type(form, 3, "1234567");
+                Assert.Equal("", form.Get<TextBox>("messageBox").Text);
+                Assert.False(form.Get<bool>("barcodeException"));
+                Assert.Equal("12345670", form.Get<string>("barcodeText"));
+            });
+        }
+
+        [Fact]
+        public void Gtin14ShowsItsOwnText()
+        {
+            Ui.WithForm(form =>
+            {
+                Type(form, 4, "1234567890123");
+                Assert.False(form.Get<bool>("barcodeException"));
+                Assert.Equal("1234567890123", form.Get<string>("barcodeText"));
+            });
+        }
+
+        [Fact]
+        public void CaptionTextAndHeightOptionsRedraw()
+        {
+            Ui.WithForm(form =>
+            {
+                int height = Picture(form).Height;
+                form.Get<CheckBox>("hideCaptionBox").Checked = true;
+                Assert.True(Picture(form).Height < height);
+
+                form.Get<CheckBox>("hideTextBox").Checked = true;
+                Assert.Equal("0.42 Inches", form.Get<System.Windows.Forms.Label>("labelHeight").Text);
+                height = Picture(form).Height;
+                form.Get<NumericUpDown>("barHeight").Value = 1m;
+                Assert.True(Picture(form).Height > height);
+
+                form.Get<CheckBox>("addChecksum").Checked = false;
+                Assert.Equal("Please enter 12 Digits(0-9) only.", form.Get<TextBox>("messageBox").Text);
+            });
+        }
+
+        [Fact]
+        public void CaptionAlignmentMovesTheCaption()
+        {
+            Ui.WithForm(form =>
+            {
+                int rows = form.Get<Image>("captionImage").Height;
+                int centre = FirstX(Picture(form), rows, Dark);
+                form.Get<RadioButton>("leftAllignBox").Checked = true;
+                int left = FirstX(Picture(form), rows, Dark);
+                form.Get<RadioButton>("rightAllignBox").Checked = true;
+                int right = FirstX(Picture(form), rows, Dark);
+                Assert.True(left < centre && centre < right, $"left {left}, centre {centre}, right {right}");
+            });
+        }
+
+        [Fact]
+        public void BarcodeColorPaintsTheBars()
+        {
+            Ui.WithForm(form =>
+            {
+                form.Get<ColorDialog>("colorDialog1").Color = Color.Blue;
+                Ui.Answer(f => f.Text == "Color", f => f.Press("OK"));
+                form.Raise("barcodeColorToolStripMenuItem_Click");
+                Assert.True(Has(Picture(form), Blue));
+            });
+        }
+
+        [Fact]
+        public void CaptionFontEnlargesTheCaption()
+        {
+            Ui.WithForm(form =>
+            {
+                int height = form.Get<Image>("captionImage").Height;
+                form.Get<FontDialog>("fontD").Font = new Font("Microsoft Sans Serif", 20f);
+                Ui.Answer(f => f.Text == "Font", f => f.Press("OK"));
+                form.Raise("changeCaptionFontToolStripMenuItem_Click_1");
+                Assert.Equal(20f, form.Get<Font>("captionFont").Size);
+                Assert.True(form.Get<Image>("captionImage").Height > height);
+            });
+        }
+
+        [Fact]
+        public void CopyPutsTheBarcodeOnTheClipboard()
+        {
+            Ui.WithForm(form =>
+            {
+                Clipboard.Clear();
+                form.Raise("copyImageToClipboardToolStripMenuItem_Click");
+                Assert.True(Clipboard.ContainsImage());
+                // Mono 6.8's X11 clipboard offers images but never hands their data over, so
+                // Clipboard.GetImage() is null here: read the image Mono holds for other programs.
+                object held = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                    .GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.Equal(Picture(form).Size, ((Image)held.Call("GetImage")).Size);
+            });
+        }
+    }
+}
