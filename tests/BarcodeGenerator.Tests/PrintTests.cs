@@ -117,11 +117,8 @@ namespace BarcodeGenerator.Tests
                 Ui.Answer(f => f.Text == "Print", f => f.Press("OK"));
                 form.Raise("printerSettingB_Click");
                 Assert.Equal("PDF", form.Get<System.Windows.Forms.Label>("printerNameL").Text);
-                // Mono's clipboard does not read an image back in the same process; it does tell
-                // that one is there.
-                Clipboard.SetText("no image");
                 form.Raise("CopyImage_Click");
-                Assert.True(Clipboard.ContainsImage());
+                Assert.Equal(form.Get<Bitmap>("printImage").Size, Ui.ClipboardImage().Size);
             });
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZXing;
@@ -186,14 +185,8 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                Clipboard.Clear();
                 form.Raise("copyImageToClipboardToolStripMenuItem_Click");
-                Assert.True(Clipboard.ContainsImage());
-                // Mono 6.8's X11 clipboard offers images but never hands their data over, so
-                // Clipboard.GetImage() is null here: read the image Mono holds for other programs.
-                object held = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
-                    .GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                Assert.Equal(Picture(form).Size, ((Image)held.Call("GetImage")).Size);
+                Assert.Equal(Picture(form).Size, Ui.ClipboardImage().Size);
             });
         }
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -128,6 +130,16 @@ namespace BarcodeGenerator.Tests
                 f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
                 f.Press(button);
             });
+
+        /// <summary>The image on the X clipboard, read through xclip as another program pastes it.</summary>
+        public static Image ClipboardImage()
+        {
+            var xclip = Process.Start(new ProcessStartInfo("xclip", "-selection clipboard -t image/png -o") { UseShellExecute = false, RedirectStandardOutput = true });
+            var png = new MemoryStream();
+            xclip.StandardOutput.BaseStream.CopyTo(png);
+            xclip.WaitForExit();
+            return Image.FromStream(png);
+        }
 
         /// <summary>Answers the next message box with result and keeps its text in messages.</summary>
         public static void AnswerMessage(DialogResult result, System.Collections.Generic.List<string> messages = null) =>
