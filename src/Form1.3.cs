@@ -255,6 +255,10 @@ namespace BarcodeGenerator
                 tabControl1.SelectedIndex = 0;
                 return;
             }
+            // As in draw(), a project being loaded sets the controls one by one and its list
+            // images are not built yet: the page is laid out on the next visit of the print tab.
+            if (loadingProject)
+                return;
             newProjectVal = getProjectValue();
             validateOutput();
             // An image that does not fit a label is printed once per page, so the grid is forced
