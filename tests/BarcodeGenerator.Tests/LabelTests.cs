@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -15,9 +14,6 @@ namespace BarcodeGenerator.Tests
         static decimal[] Layout(Form1 form) => layout.Select(name => form.Get<NumericUpDown>(name).Value).ToArray();
 
         static string ProductName(Form1 form) => form.Get<System.Windows.Forms.Label>("labelProductNameL").Text;
-
-        static void RestoreDatabase() =>
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "labels.mdb"), Ui.Database, true);
 
         [Fact]
         public void GetLabelsListsTheStockRowsButNotTheDefault()
@@ -38,7 +34,7 @@ namespace BarcodeGenerator.Tests
             }
             finally
             {
-                RestoreDatabase();
+                Ui.RestoreDatabase();
             }
         }
 
@@ -114,7 +110,7 @@ namespace BarcodeGenerator.Tests
             }
             finally
             {
-                RestoreDatabase();
+                Ui.RestoreDatabase();
             }
         }
         [Fact]
@@ -138,7 +134,7 @@ namespace BarcodeGenerator.Tests
             }
             finally
             {
-                RestoreDatabase();
+                Ui.RestoreDatabase();
             }
         }
     }

@@ -15,15 +15,6 @@ namespace BarcodeGenerator.Tests
 
         static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
 
-        /// <summary>Generates the barcode list from the List tab's sequence settings.</summary>
-        static void Sequence(Form1 form, string from, string to)
-        {
-            form.Get<RadioButton>("seqListRadio").Checked = true;
-            form.Get<TextBox>("seqFrom").Text = from;
-            form.Get<TextBox>("seqTo").Text = to;
-            form.Raise("barcodeListB_Click");
-        }
-
         /// <summary>Presses OK on any folder dialog that opens while call runs.</summary>
         static void WhileAnsweringFolders(Action call)
         {
@@ -48,7 +39,7 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                Sequence(form, "8", "12");
+                Ui.Sequence(form, "8", "12");
                 Assert.Equal(new[] { "08", "09", "10", "11", "12" }, Items(form, "barcodeList"));
             });
         }
@@ -58,13 +49,13 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                Sequence(form, "1", "2");
+                Ui.Sequence(form, "1", "2");
                 var seqFrom = form.Get<TextBox>("seqFrom");
                 seqFrom.Text = "5x";
                 Assert.Equal("1", seqFrom.Text);
                 var messages = new List<string>();
                 Ui.AnswerMessage(DialogResult.OK, messages);
-                Sequence(form, "9", "3");
+                Ui.Sequence(form, "9", "3");
                 Assert.Equal(new[] { "From Number Should be Less than To Number." }, messages);
                 Assert.Equal(new[] { "1", "2" }, Items(form, "barcodeList"));
             });
@@ -107,7 +98,7 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                Sequence(form, "8", "12");
+                Ui.Sequence(form, "8", "12");
                 form.Get<RadioButton>("constantValues").Checked = true;
                 form.Get<RadioButton>("listValues").Checked = true;
                 Assert.True(form.Get<CheckBox>("barcodeFromList").Checked);
@@ -133,7 +124,7 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                Sequence(form, "1", "2");
+                Ui.Sequence(form, "1", "2");
                 form.Raise("captionListB_Click");
                 AnswerValue("P");
                 form.Raise("addPrefixToBarcodeListToolStripMenuItem_Click");
@@ -153,7 +144,7 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                Sequence(form, "1", "2");
+                Ui.Sequence(form, "1", "2");
                 form.Raise("captionListB_Click");
                 AnswerValue("P", "Cancel");
                 form.Raise("addPrefixToBarcodeListToolStripMenuItem_Click");
@@ -173,7 +164,7 @@ namespace BarcodeGenerator.Tests
             File.WriteAllText(file, "First\n\nSecond,line\n");
             Ui.WithForm(form =>
             {
-                Sequence(form, "1", "3");
+                Ui.Sequence(form, "1", "3");
                 Ui.Answer<ImportList>(f =>
                 {
                     Ui.Controls(f).OfType<RadioButton>().Single(r => r.Text == "Import Caption List").Checked = true;
@@ -197,7 +188,7 @@ namespace BarcodeGenerator.Tests
             Ui.WithForm(form =>
             {
                 form.Get<ComboBox>("styleList").SelectedIndex = 9;
-                Sequence(form, "1", "3");
+                Ui.Sequence(form, "1", "3");
                 form.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = folder;
                 Ui.Answer(f => f.Text == "Browse For Folder", f => f.Press("OK"));
                 Ui.Answer<ImageFormatForm>(f =>
@@ -233,7 +224,7 @@ namespace BarcodeGenerator.Tests
             string folder = NewFolder();
             Ui.WithForm(form =>
             {
-                Sequence(form, "1", "2");
+                Ui.Sequence(form, "1", "2");
                 form.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = folder;
                 var messages = new List<string>();
                 Ui.AnswerMessage(DialogResult.OK, messages);
@@ -268,7 +259,7 @@ namespace BarcodeGenerator.Tests
             Ui.WithForm(form =>
             {
                 form.Get<ComboBox>("styleList").SelectedIndex = 9;
-                Sequence(form, "1", "3");
+                Ui.Sequence(form, "1", "3");
                 form.Get<TextBox>("captionTextBox").Text = "Hello";
                 form.Get<TabControl>("tabControl1").SelectedIndex = 2;
                 form.Get<NumericUpDown>("columnBox").Value = 2;
@@ -291,7 +282,7 @@ namespace BarcodeGenerator.Tests
             Ui.WithForm(form =>
             {
                 form.Get<ComboBox>("styleList").SelectedIndex = 9;
-                Sequence(form, "1", "3");
+                Ui.Sequence(form, "1", "3");
                 var messages = new List<string>();
                 Ui.AnswerMessage(DialogResult.No, messages);
                 form.Raise("newProjB_Click");

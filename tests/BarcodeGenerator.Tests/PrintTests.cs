@@ -16,10 +16,7 @@ namespace BarcodeGenerator.Tests
         /// <summary>Makes a list of count UPC-A values and enters the print tab with 3 columns and 4 rows.</summary>
         static void PrintList(Form1 form, int count)
         {
-            form.Get<RadioButton>("seqListRadio").Checked = true;
-            form.Get<TextBox>("seqFrom").Text = "10000000000";
-            form.Get<TextBox>("seqTo").Text = (10000000000L + count - 1).ToString();
-            form.Raise("barcodeListB_Click");
+            Ui.Sequence(form, "10000000000", (10000000000L + count - 1).ToString());
             form.Get<TabControl>("tabControl1").SelectedIndex = 2;
             form.Get<NumericUpDown>("columnBox").Value = 3;
             form.Get<NumericUpDown>("rowBox").Value = 4;

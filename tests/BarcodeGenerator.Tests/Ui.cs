@@ -28,7 +28,7 @@ namespace BarcodeGenerator.Tests
             // host is the host's folder: put a fresh copy of the database there.
             string resources = Path.Combine(Application.StartupPath, "Resources");
             Directory.CreateDirectory(resources);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "labels.mdb"), Database, true);
+            RestoreDatabase();
             var thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -36,6 +36,19 @@ namespace BarcodeGenerator.Tests
         }
 
         public static string Database => Path.Combine(Application.StartupPath, "Resources", "labels.mdb");
+
+        /// <summary>Puts the shipped labels database back where the program reads it.</summary>
+        public static void RestoreDatabase() =>
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "labels.mdb"), Database, true);
+
+        /// <summary>Generates the barcode list from the List tab's sequence settings.</summary>
+        public static void Sequence(Form1 form, string from, string to)
+        {
+            form.Get<RadioButton>("seqListRadio").Checked = true;
+            form.Get<TextBox>("seqFrom").Text = from;
+            form.Get<TextBox>("seqTo").Text = to;
+            form.Raise("barcodeListB_Click");
+        }
 
         public static void Run(Action test)
         {
