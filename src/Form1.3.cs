@@ -167,6 +167,10 @@ namespace BarcodeGenerator
             // the default printer is used.
             printerSettings = printDlg.PrinterSettings;
             printDoc = new PrintDocument();
+            // The handler is added as soon as this method makes a new PrintDocument, so every
+            // document gets exactly one subscription, even when the first load's layout below
+            // runs this method again and replaces printDoc.
+            printDoc.PrintPage += printDoc_PrintPage;
             printDlg.Document = printDoc;
             printerNameL.Text = printerSettings.PrinterName;
             // The screen DPI is read from the desktop device context. All preview layout depends
@@ -212,11 +216,12 @@ namespace BarcodeGenerator
                     finally { firstLoad = false; }
                 }
 
-                // After a different label product is chosen, its paper size replaces the one the
-                // printer reported.
+                // After a different label product is chosen, its paper size (hundredths of an inch)
+                // replaces the one the printer reported; pageWidth and pageHeight hold pixels
+                // after the first call.
                 if (LabelProductForm.labelChanged)
                 {
-                    printDoc.DefaultPageSettings.PaperSize = new PaperSize(paperNameL.Text, pageWidth, pageHeight);
+                    printDoc.DefaultPageSettings.PaperSize = new PaperSize(paperNameL.Text, LabelProductForm.pageWidth, LabelProductForm.pageHeight);
                 }
 
                 paperSize = printDoc.DefaultPageSettings.PaperSize;
@@ -232,9 +237,6 @@ namespace BarcodeGenerator
                 printerDpiY = (float)(printDoc.DefaultPageSettings.PrinterResolution.Y / 25.4);
             }
             paperNameL.Text = paperSize.PaperName;
-            // The handler is added each time this method runs on a new PrintDocument, so every
-            // document gets exactly one subscription.
-            printDoc.PrintPage += printDoc_PrintPage;
 
             paperSizeChanged = true;
             firstPreview = false;
@@ -927,7 +929,10 @@ namespace BarcodeGenerator
             if (barcodeException && e.TabPageIndex == 2)
             {
                 MessageBox.Show("Please Enter Right Barcode", "Barcode Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                tabControl1.SelectedIndex = 0;
+                // Mono's TabControl puts the left tab's index back once Selecting is cancelled, even
+                // after a switch made here, so the Barcode tab is selected after this event.
+                BeginInvoke(new Action(() => tabControl1.SelectedIndex = 0));
+                e.Cancel = true;
                 return;
             }
             // The images are rebuilt only when the list changed. Each code is drawn through the

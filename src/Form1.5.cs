@@ -286,7 +286,11 @@ namespace BarcodeGenerator
             this.printpreview = true;
             this.printButton_Click(sender, e);
             this.printpreview = false;
+            // Mono's PrintPreviewDialog leaves its preview controller in printDoc (.NET puts the
+            // old one back), so a later Print or preview would go nowhere: it is put back here.
+            PrintController controller = printDoc.PrintController;
             dialog.ShowDialog();
+            printDoc.PrintController = controller;
             // Redraws afterwards because building the print output may leave the on-screen image
             // in another state.
             draw();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -63,6 +64,11 @@ namespace BarcodeGenerator.Tests
                 form.Raise("selectLabelB_Click");
                 Assert.Equal(new[] { 0.5m, 0.15625m, 4, 2, 4.1875m, 2, 2, 5 }, Layout(form));
                 Assert.Equal("Avery 5163", ProductName(form));
+                // Printer Settings afterwards keeps the product's paper, Letter.
+                Ui.Answer(f => f.Text == "Print", f => f.Press("OK"));
+                form.Raise("printerSettingB_Click");
+                PaperSize paper = form.Get<PrintDocument>("printDoc").DefaultPageSettings.PaperSize;
+                Assert.Equal(new[] { 850, 1100 }, new[] { paper.Width, paper.Height });
             });
         }
 

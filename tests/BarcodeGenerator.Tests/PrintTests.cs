@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using ZXing;
 
 namespace BarcodeGenerator.Tests
 {
@@ -43,9 +44,14 @@ namespace BarcodeGenerator.Tests
                 form.Get<TextBox>("barcodeValueBox").Text = "123";
                 var messages = new List<string>();
                 Ui.AnswerMessage(DialogResult.OK, messages);
-                form.Get<TabControl>("tabControl1").SelectedIndex = 2;
+                // From the List tab, the Print tab is refused and the Barcode tab shown, as selected.
+                var tabs = form.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 2;
+                Application.DoEvents();
                 Assert.Equal(new[] { "Please Enter Right Barcode" }, messages);
-                Assert.Equal(0, form.Get<TabControl>("tabControl1").SelectedIndex);
+                Assert.Equal(0, tabs.SelectedIndex);
+                Assert.Equal(new[] { true, false, false }, new[] { "tabPage1", "tabPage2", "tabPage3" }.Select(page => form.Get<TabPage>(page).Visible));
             });
         }
 
@@ -67,20 +73,24 @@ namespace BarcodeGenerator.Tests
         {
             Ui.WithForm(form =>
             {
-                PrintList(form, 25);
-                int pages = 0;
-                form.Get<PrintDocument>("printDoc").PrintPage += (s, e) => pages++;
-                Ui.Answer<PrintPreviewDialog>(dialog =>
+                PrintList(form, 13);
+                for (int preview = 1; preview <= 2; preview++)
                 {
-                    for (int i = 0; i < 20 && pages < 3; i++)
+                    // The pages that Mono's preview control shows: both sheets, in each preview.
+                    PreviewPageInfo[] pages = null;
+                    Ui.Answer<PrintPreviewDialog>(dialog =>
                     {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
-                    dialog.Close();
-                });
-                form.Raise("printPreviewB_Click");
-                Assert.Equal(3, pages);
+                        for (int i = 0; i < 40 && pages == null; i++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(50);
+                            pages = dialog.PrintPreviewControl.Get<PreviewPageInfo[]>("page_infos");
+                        }
+                        dialog.Close();
+                    });
+                    form.Raise("printPreviewB_Click");
+                    Assert.Equal(2, pages.Length);
+                }
             });
         }
 
@@ -93,6 +103,9 @@ namespace BarcodeGenerator.Tests
             {
                 PrintList(form, 25);
                 Assert.Equal("PDF", form.Get<System.Windows.Forms.Label>("printerNameL").Text);
+                // Print comes after a Print Preview, as a user checks the pages first.
+                Ui.Answer<PrintPreviewDialog>(dialog => dialog.Close());
+                form.Raise("printPreviewB_Click");
                 form.Raise("printButton_Click");
             });
             FileInfo pdf = null;
@@ -103,7 +116,18 @@ namespace BarcodeGenerator.Tests
             }
             Assert.NotNull(pdf);
             Thread.Sleep(500);
-            Assert.Equal(3, Regex.Matches(File.ReadAllText(pdf.FullName), @"/Type\s*/Page[^s]").Count);
+            // Each sheet, rendered by ghostscript (which cups-pdf prints with), carries its own
+            // twelve values, or the last one, in order.
+            string png = pdf.FullName + "-";
+            Process.Start("gs", "-q -dBATCH -dNOPAUSE -sDEVICE=pnggray -r300 -o " + png + "%d.png \"" + pdf.FullName + "\"").WaitForExit();
+            var reader = new BarcodeReader { Options = { PossibleFormats = new[] { BarcodeFormat.UPC_A }, TryHarder = true } };
+            for (int page = 0; page < 3; page++)
+            {
+                var values = reader.DecodeMultiple(new Bitmap(png + (page + 1) + ".png")) ?? new Result[0];
+                var expected = Enumerable.Range(12 * page, Math.Min(12, 25 - 12 * page)).Select(i => (10000000000L + i).ToString());
+                Assert.Equal(expected, values.Select(r => r.Text.Substring(0, 11)).OrderBy(v => v));
+            }
+            Assert.False(File.Exists(png + "4.png"));
         }
         [Fact]
         public void PrinterSettingsAndCopyPageImage()
