@@ -476,7 +476,8 @@ namespace BarcodeGenerator
             DialogResult r = fontD.ShowDialog();
             if (r == DialogResult.OK)
             {
-                captionFont = fontD.Font;
+                // Mono's FontDialog disposes its Font when its selection changes, so a copy is kept.
+                captionFont = (Font)fontD.Font.Clone();
                 draw();
             }
             barcodeFormat();
@@ -724,7 +725,8 @@ namespace BarcodeGenerator
             DialogResult r = fontD.ShowDialog();
             if (r == DialogResult.OK)
             {
-                barcodeFont = fontD.Font;
+                // Mono's FontDialog disposes its Font when its selection changes, so a copy is kept.
+                barcodeFont = (Font)fontD.Font.Clone();
                 draw();
             }
             barcodeFormat();

@@ -257,12 +257,12 @@ namespace BarcodeGenerator
                     this.captionTextBox.Text = this.captionListArray[0];
                     this.captionTextBox.Enabled = false;
                 }
-                this.draw();
             }
             else
             {
                 this.captionTextBox.Enabled = true;
             }
+            this.draw();
         }
 
         private void previewB_Click(object sender, EventArgs e)

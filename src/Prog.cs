@@ -70,14 +70,48 @@ namespace BarcodeGenerator
             return "" + (10 - sum % 10) % 10;
         }
 
+        /// <summary>
+        /// The mod 43 character. Text with characters outside Code 39's 43 (Code 39 Extended) is
+        /// written in full-ASCII pairs, and the check covers those pairs as the bars do.
+        /// </summary>
         public static string getCode39Checksum(string text)
         {
+            if (!validString(code39Chars, text))
+            {
+                text = string.Concat(Array.ConvertAll(text.ToCharArray(), getCode39FullAscii));
+            }
             int sum = 0;
             foreach (char c in text)
             {
                 sum += code39Chars.IndexOf(c);
             }
             return "" + code39Chars[sum % 43];
+        }
+
+        /// <summary>
+        /// Digits, capitals, '-', '.' and space stand for themselves; any other ASCII character is
+        /// a pair of $, %, / or + and a capital: "a" is "+A", "!" is "/A", DEL is "%T".
+        /// </summary>
+        private static string getCode39FullAscii(char c)
+        {
+            if (code39Chars.IndexOf(c) >= 0 && code39Chars.IndexOf(c) < 39)
+            {
+                return "" + c;
+            }
+            switch (c)
+            {
+                case '\0': return "%U";
+                case ':': return "/Z";
+                case '@': return "%V";
+                case '`': return "%W";
+            }
+            return c < 27 ? "$" + (char)('A' + c - 1)
+                : c < ' ' ? "%" + (char)('A' + c - 27)
+                : c < '0' ? "/" + (char)('A' + c - '!')
+                : c < '@' ? "%" + (char)('F' + c - ';')
+                : c < '`' ? "%" + (char)('K' + c - '[')
+                : c < '{' ? "+" + (char)('A' + c - 'a')
+                : "%" + (char)('P' + c - '{');
         }
 
         public static string getPostnetChecksum(string text)

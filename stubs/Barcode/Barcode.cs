@@ -176,9 +176,9 @@ namespace Lesnikowski.Barcode
                     }
                     return new[] { QuietZone + Modules(widths + "31113") + QuietZone };
                 case Symbology.Code11:
-                    // Check C, and K as well when there are more than 10 characters.
+                    // Check C, then K, as draw() shows them under the bars.
                     n += ChecksumAdd ? Code11Check(n, 10) : "";
-                    n += ChecksumAdd && n.Length > 11 ? Code11Check(n, 9) : "";
+                    n += ChecksumAdd ? Code11Check(n, 9) : "";
                     widths = Code11Widths.Substring(55) + "1";
                     foreach (char c in n)
                     {

@@ -21,6 +21,23 @@ namespace BarcodeGenerator.Tests
         }
     
         [Fact]
+        public void AboutShowsTheVersionAndTheCompany()
+        {
+            Ui.WithForm(form =>
+            {
+                string[] texts = null;
+                Ui.Answer<AboutBox1>(f =>
+                {
+                    texts = Ui.Controls(f).Select(c => c.Text).ToArray();
+                    f.Press("OK");
+                });
+                form.Raise("aboutUsToolStripMenuItem_Click");
+                Assert.Contains(Form1.softwareVersion, texts);
+                Assert.Contains(Form1.companyName, texts);
+            });
+        }
+
+        [Fact]
         public void ImportBarcodeListTakesEachNonEmptyLine()
         {
             string file = Path.Combine(Path.GetTempPath(), "codes.txt");

@@ -107,6 +107,24 @@ namespace BarcodeGenerator.Tests
         }
 
         [Fact]
+        public void UncheckingCaptionFromListPrintsTheCaptionBox()
+        {
+            Ui.WithForm(form =>
+            {
+                Ui.Sequence(form, "10000000000", "10000000001");
+                form.Raise("captionListB_Click");
+                var tabs = form.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 2;
+                tabs.SelectedIndex = 0;
+                form.Get<CheckBox>("captionFromList").Checked = false;
+                tabs.SelectedIndex = 2;
+                // Both labels now carry the caption box's text: their caption rows are the same.
+                var images = form.Get<Image[]>("imageArray");
+                Assert.True(Ui.SameRows(images[0], images[1], form.Get<Image>("captionImage").Height));
+            });
+        }
+
+        [Fact]
         public void TakingValuesFromAnEmptyListWarns()
         {
             Ui.WithForm(form =>

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZXing;
@@ -109,6 +110,27 @@ namespace BarcodeGenerator.Tests
         }
 
         [Fact]
+        public void CheckCharactersUnderTheBarsAreThoseTheBarsCarry()
+        {
+            Ui.WithForm(form =>
+            {
+                // Code 39 Extended writes lower case in full-ASCII pairs, and its check covers them.
+                Type(form, 8, "Hello World");
+                Assert.Equal("Hello WorldL", form.Get<string>("barcodeText"));
+                var reader = new BarcodeReader { Options = { PossibleFormats = new[] { BarcodeFormat.CODE_39 } } };
+                Assert.Equal("Hello WorldL", reader.Decode((Bitmap)Picture(form)).Text);
+
+                // Code 11 shows C and K: its picture is that of the whole text with no check added.
+                Type(form, 19, "123-45");
+                Assert.Equal("123-4552", form.Get<string>("barcodeText"));
+                Image withChecks = Picture(form);
+                form.Get<CheckBox>("addChecksum").Checked = false;
+                Type(form, 19, "123-4552");
+                Assert.True(Ui.SameRows(withChecks, Picture(form), withChecks.Height));
+            });
+        }
+
+        [Fact]
         public void Gtin14ShowsItsOwnText()
         {
             Ui.WithForm(form =>
@@ -167,7 +189,7 @@ namespace BarcodeGenerator.Tests
         }
 
         [Fact]
-        public void CaptionFontEnlargesTheCaption()
+        public void FontsEnlargeTheCaptionAndStayInUseTogether()
         {
             Ui.WithForm(form =>
             {
@@ -177,6 +199,15 @@ namespace BarcodeGenerator.Tests
                 form.Raise("changeCaptionFontToolStripMenuItem_Click_1");
                 Assert.Equal(20f, form.Get<Font>("captionFont").Size);
                 Assert.True(form.Get<Image>("captionImage").Height > height);
+                // The barcode text font next, changing the shared dialog's selection: both fonts stay in use.
+                Ui.Answer(f => f.Text == "Font", f =>
+                {
+                    Ui.Controls(f).OfType<ListBox>().First().SelectedIndex = 0;
+                    f.Press("OK");
+                });
+                form.Raise("barcodeTextFontToolStripMenuItem_Click");
+                Assert.Equal(6f, form.Get<Font>("barcodeFont").Size);
+                Assert.Equal(20f, form.Get<Font>("captionFont").Size);
             });
         }
 

@@ -154,6 +154,10 @@ namespace BarcodeGenerator.Tests
             return Image.FromStream(png);
         }
 
+        /// <summary>Whether two images are as wide and have the same pixels in their top rows.</summary>
+        public static bool SameRows(Image a, Image b, int rows) => a.Width == b.Width &&
+            Enumerable.Range(0, rows * a.Width).All(i => ((Bitmap)a).GetPixel(i % a.Width, i / a.Width) == ((Bitmap)b).GetPixel(i % a.Width, i / a.Width));
+
         /// <summary>Answers the next message box with result and keeps its text in messages.</summary>
         public static void AnswerMessage(DialogResult result, System.Collections.Generic.List<string> messages = null) =>
             Answer(f => f.GetType().Name == "MessageBoxForm", f =>
