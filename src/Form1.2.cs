@@ -163,6 +163,9 @@ namespace BarcodeGenerator
 
 
 
+                g.Dispose();
+                brush.Dispose();
+                tBrush.Dispose();
                 textImage = b;
             }
             else
@@ -209,8 +212,12 @@ namespace BarcodeGenerator
                     g.DrawString(text, barcodeFont, tBrush, factor, textRectangle.Height / 10);
                 }
                 g.Save();
+                g.Dispose();
+                brush.Dispose();
+                tBrush.Dispose();
                 textImage = b;
             }
+            graphic.Dispose();
         }
 
         public void putImage()
@@ -553,9 +560,8 @@ namespace BarcodeGenerator
                         return true;
                     }
 
-                    // 19 digits still fit in long only up to its maximum; larger 19-digit values
-                    // fail TryParse and are reported as invalid.
-                    if (barcodeValueBoxText.Length != 19 || !long.TryParse(barcodeValueBoxText, out number))
+                    // Every 19-digit value fits in ulong, also those above long's maximum.
+                    if (barcodeValueBoxText.Length != 19 || !ulong.TryParse(barcodeValueBoxText, out _))
                     {
                         messageBox.Text = "Please enter 19 Digits(0-9) only .";
                         return true;
@@ -946,6 +952,7 @@ namespace BarcodeGenerator
             // Dispose of our resources
             FillBrush.Dispose();
             TextBrush.Dispose();
+            sf.Dispose();
         }
 
     }

@@ -614,7 +614,7 @@ namespace BarcodeGenerator
 				barcode.BackColor = backgroundColor;
 				barcode.Number = barcodeValueBoxText;
 				// For MSI Plessey the number is wrapped in "A" and "B" and the library checksum is
-				// turned off. The later ChecksumAdd assignment overrides that choice again.
+				// turned off; the ChecksumAdd assignment below keeps it off for that style.
 				if (styleList.SelectedIndex == 15)
 				{
 					barcode.Number = "A" + barcodeValueBoxText + "B";
@@ -631,7 +631,7 @@ namespace BarcodeGenerator
 				barcode.NarrowBarWidth = narrowBarWidth;
 				barcode.ForeColor = barcodeFontColor;
 				barcode.FontStyle = barcodeFont.Style;
-				barcode.ChecksumAdd = addChecksum.Checked;
+				barcode.ChecksumAdd = addChecksum.Checked && styleList.SelectedIndex != 15;
 				barcode.ChecksumVisible = showChecksum.Checked;
 				// Renders once at default settings, then enlarges FontHeight by 1.8 and renders
 				// again at dpiValue; only the second bitmap is kept. The multiply stacks only
@@ -646,6 +646,7 @@ namespace BarcodeGenerator
 			}
 			if (barcodeException)
 			{
+				drawErrorImage();
 				return;
 			}
 			// cutVal is the strip height copied out of the full render: 20% of actualHeight, e.g.
@@ -740,6 +741,7 @@ namespace BarcodeGenerator
 			}
 			MeasureItemEventArgs measureItemEventArgs = new MeasureItemEventArgs(Graphics.FromImage(image), 2);
 			SizeF textSize = measureItemEventArgs.Graphics.MeasureString(text, errorFont);
+			measureItemEventArgs.Graphics.Dispose();
 			// Width is the wider of the text and 100 px, plus a 50 px margin, e.g. 180 px text
 			// gives 230. Height is fixed at 100, so the zero-height guard below never fires.
 			float width = Math.Max(textSize.Width, 100f) + 50f;
@@ -769,6 +771,7 @@ namespace BarcodeGenerator
 		{
 			MeasureItemEventArgs measureItemEventArgs = new MeasureItemEventArgs(Graphics.FromImage(image), 2);
 			SizeF textSize = measureItemEventArgs.Graphics.MeasureString(captionBoxText, captionFont);
+			measureItemEventArgs.Graphics.Dispose();
 			// The caption bitmap is at least as wide as the current image plus 5 px, so the merge
 			// above the bars lines up. Its height is 1.2 times the text height, or 5 px when the
 			// caption is hidden.
