@@ -74,9 +74,9 @@ namespace BarcodeGenerator
                         }
 
                         // In auto alignment, a gap comes before every column and row, so column j
-                        // starts after j + 1 gaps and j image widths.
+                        // starts after j + 1 gaps and j image widths, rescaled to printer units.
                         if (autoAllign.Checked)
-                            e.Graphics.DrawImage(imageArray[imageNum], leftMargin + (j + 1) * hGap + j * image.Width, topMargin + (i + 1) * vGap + i * image.Height);
+                            e.Graphics.DrawImage(imageArray[imageNum], leftMargin + (j + 1) * hGap + j * image.Width / (screenDpiX / defaultPrinterDPI), topMargin + (i + 1) * vGap + i * image.Height / (screenDpiY / defaultPrinterDPI));
                         else
                             e.Graphics.DrawImage(imageArray[imageNum], j * labelWidth + (labelWidth - imageArray[imageNum].Width / (screenDpiX / defaultPrinterDPI)) / 2 + leftMargin + j * hGap, i * labelPrintHeight + (labelPrintHeight - imageArray[imageNum].Height / (screenDpiY / defaultPrinterDPI)) / 2 + topMargin + i * vGap);
                         // imageNum is local to this call. Its start position comes from pageNumber
@@ -95,7 +95,6 @@ namespace BarcodeGenerator
                 Bitmap upscaledImage = new Bitmap(image.Width * 3, image.Height * 3);
 
                 upscaledImage.SetResolution(3 * screenDpiX, 3 * screenDpiY);
-                Clipboard.SetImage(upscaledImage);
 
                 for (int i = 0; i < printRows; i++)
                 {
@@ -111,12 +110,14 @@ namespace BarcodeGenerator
 
                         if (autoAllign.Checked)
                         {
-                            e.Graphics.DrawImage(image, leftMargin + (j + 1) * hGap + j * image.Width, 4 * i + topMargin + (i + 1) * vGap + i * image.Height);
+                            e.Graphics.DrawImage(image, leftMargin + (j + 1) * hGap + j * image.Width / (screenDpiX / defaultPrinterDPI), 4 * i + topMargin + (i + 1) * vGap + i * image.Height / (screenDpiY / defaultPrinterDPI));
                         }
                         else
                             e.Graphics.DrawImage(image, j * labelWidth + (labelWidth - image.Width / (screenDpiX / defaultPrinterDPI)) / 2 + leftMargin + j * hGap, i * labelPrintHeight + (labelPrintHeight - image.Height / (screenDpiY / defaultPrinterDPI)) / 2 + topMargin + i * vGap);
                     }
                 }
+                originalImage.Dispose();
+                upscaledImage.Dispose();
             }
             // pageNumber moves forward once per printed page. When it reaches pageCount, it goes
             // back to 0, so the next preview or print job starts again at page 0.
@@ -141,7 +142,7 @@ namespace BarcodeGenerator
             var printDlg = new PrintDialog();
             
             // With no printer installed, the dialog is shown. The user may retry, which calls this
-            // method again recursively.
+            // method again recursively; that call does the whole set-up.
             if (PrinterSettings.InstalledPrinters.Count == 0)
             {
                 DialogResult result = printDlg.ShowDialog();
@@ -151,6 +152,7 @@ namespace BarcodeGenerator
                     if (result == DialogResult.Yes)
                     {
                         printInit();
+                        return;
                     }
                     else
                         return;
@@ -232,9 +234,9 @@ namespace BarcodeGenerator
                 // 850 at 96 DPI gives 816 px.
                 pageWidth = (int)(pageWidth * screenDpiX / 100f);
                 pageHeight = (int)(pageHeight * screenDpiX / 100f);
-                // The division by 25.4 treats PrinterResolution as dots per millimetre.
-                printerDpiX = (float)(printDoc.DefaultPageSettings.PrinterResolution.X / 25.4);
-                printerDpiY = (float)(printDoc.DefaultPageSettings.PrinterResolution.Y / 25.4);
+                // PrinterResolution is in dots per inch.
+                printerDpiX = printDoc.DefaultPageSettings.PrinterResolution.X;
+                printerDpiY = printDoc.DefaultPageSettings.PrinterResolution.Y;
             }
             paperNameL.Text = paperSize.PaperName;
 
@@ -348,6 +350,14 @@ namespace BarcodeGenerator
                         int tempWidth = 0;
                         for (int j = 0; j < printCols; j++)
                         {
+                            // The first cell may lie past the end of the list, for example when
+                            // imageNum carries over during printing. This check comes first, so
+                            // nothing below indexes outside imageArray.
+                            if (imageNum >= imageArray.Length)
+                            {
+                                done = true;
+                                break;
+                            }
                             // In manual mode, the first cell that would go past the page edge cuts
                             // printCols or printRows down to the number that fit. If even the
                             // first cell does not fit, a warning is shown.
@@ -383,14 +393,6 @@ namespace BarcodeGenerator
                                     break;
                                 }
                             }
-                            // The first cell may lie past the end of the list, for example when
-                            // imageNum carries over during printing. This check prevents indexing
-                            // outside imageArray.
-                            if (imageNum >= imageArray.Length)
-                            {
-                                done = true;
-                                break;
-                            }
                             if (autoAllign.Checked)
                                 g.DrawImage(imageArray[imageNum], leftMargin + (j + 1) * horizontalGap + j * imageArray[imageNum].Width, topMargin + (i + 1) * verticalGap + i * imageArray[imageNum].Height);
                             else
@@ -412,6 +414,8 @@ namespace BarcodeGenerator
                 }
 
                 g.Save();
+                g.Dispose();
+                brush.Dispose();
 
                 if (!printingInProgress)
                 {
@@ -558,6 +562,7 @@ namespace BarcodeGenerator
                 }
 
                 g.Save();
+                g.Dispose();
 
                 previewImage = new Bitmap(pageWidth / divFactor, pageHeight / divFactor);
                 g = Graphics.FromImage(previewImage);
@@ -565,6 +570,8 @@ namespace BarcodeGenerator
                 g.FillRectangle(brush, r);
                 g.DrawImage(printImage, 0, 0, pageWidth / divFactor, pageHeight / divFactor);
                 g.Save();
+                g.Dispose();
+                brush.Dispose();
                 // In single mode, every print is one page of copies of the same image.
                 pageCount = 1;
 
@@ -680,7 +687,6 @@ namespace BarcodeGenerator
                 }
                 else
                 {
-                    barListCountL.Enabled = false;
                     captionListCountL.Enabled = false;
                     captionListCountL.Enabled = false;
                     captionListLabel.Enabled = false;
@@ -919,6 +925,7 @@ namespace BarcodeGenerator
                     barcodeList.Items.Add(t);
                 }
             }
+            sr.Close();
             saveListToArray();
         }
         private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)

@@ -42,6 +42,7 @@ namespace BarcodeGenerator
                 if (textCode.Length > 0)
                     captionList.Items.Add(textCode);
             }
+            reader.Close();
             // The array copies used when saving and printing are refreshed from the list boxes.
             // Without this they would still hold the previous list.
             saveListToArray();
@@ -223,8 +224,8 @@ namespace BarcodeGenerator
                 try
                 {
                     // int.Parse throws on empty or non-numeric text, and new string[] throws on a
-                    // negative count. The catch below swallows either case, leaving the list
-                    // unchanged and showing no message.
+                    // negative count. The catch below shows the error and leaves the list
+                    // unchanged.
                     int countNum = int.Parse(constCountText);
                     string[] constList = new string[countNum];
                     for (int i = 0; i < countNum; i++)
@@ -234,8 +235,8 @@ namespace BarcodeGenerator
                     barcodeList.Items.Clear();
                     barcodeList.Items.AddRange(constList);
                     saveListToArray();
-                }catch(Exception){
-                    // do nothing
+                }catch(Exception exception){
+                    MessageBox.Show(Convert.ToString(exception.Message));
                 }
             }
         }
@@ -419,8 +420,10 @@ namespace BarcodeGenerator
                     captionList.Items.AddRange(constList);
                     saveListToArray();
                 }
-                catch (Exception)
-                { }
+                catch (Exception exception)
+                {
+                    MessageBox.Show(Convert.ToString(exception.Message));
+                }
             }
         }
 
@@ -888,6 +891,11 @@ namespace BarcodeGenerator
                         CreatePrint();
 
                 }
+                // A later page whose image does not fit cuts the columns or rows, so the pages are
+                // counted again for the grid that is printed.
+                pageCount = barcodeListArray.Length / (printRows * printCols);
+                if (barcodeListArray.Length % (printRows * printCols) > 0)
+                    pageCount++;
                 // pageNumber is reset to 0 so the print handler walks printImageArray from the
                 // first page. In preview mode nothing is sent to the printer here.
                 pageNumber = 0;

@@ -39,11 +39,10 @@ namespace BarcodeGenerator
             {
                 try
                 {
-                    // The name joins month, day, year, hour and minute with no separators or
-                    // padding, so two exports in the same minute overwrite each other and
-                    // different times can produce the same name. Example: 1/12 at 3:05 and 11/2 at
-                    // 3:05 both give 11220XX35 for the same year XX.
-                    StreamWriter writer = new StreamWriter(this.folderBrowserDialog1.SelectedPath + @"//BarcodeList-" + DateTime.Now.Month + DateTime.Now.Day + DateTime.Now.Year + DateTime.Now.Hour + DateTime.Now.Minute + ".txt");
+                    // The name joins month, day, year, hour, minute and second, each padded, so
+                    // different times give different names. Example: 1/12 at 3:05:09 gives
+                    // 01122026030509 in 2026.
+                    StreamWriter writer = new StreamWriter(this.folderBrowserDialog1.SelectedPath + @"//BarcodeList-" + DateTime.Now.ToString("MMddyyyyHHmmss") + ".txt");
                     // An empty list still produces a file, with a single marker line instead of no
                     // lines.
                     if (this.barcodeListArray.Length == 0)
@@ -58,7 +57,7 @@ namespace BarcodeGenerator
                         }
                     }
                     writer.Close();
-                    writer = new StreamWriter(this.folderBrowserDialog1.SelectedPath + @"//CaptionList-" + DateTime.Now.Month + DateTime.Now.Day + DateTime.Now.Year + DateTime.Now.Hour + DateTime.Now.Minute + ".txt");
+                    writer = new StreamWriter(this.folderBrowserDialog1.SelectedPath + @"//CaptionList-" + DateTime.Now.ToString("MMddyyyyHHmmss") + ".txt");
                     if (this.captionListArray.Length == 0)
                     {
                         writer.WriteLine("This List is Empty");
@@ -585,8 +584,7 @@ namespace BarcodeGenerator
                     }
                     else
                     {
-                        // sfdProj is only created in saveProjB_Click; this path relies on that
-                        // dialog already existing.
+                        // sfdProj is created in Form1_Load, and again in saveProjB_Click.
                         if (this.sfdProj.ShowDialog() != DialogResult.OK)
                         {
                             return;
@@ -701,21 +699,38 @@ namespace BarcodeGenerator
         /// </summary>
         private void openProjB_Click(object sender, EventArgs e)
         {
+            // As in newProjB_Click, unsaved changes are offered for saving first; Cancel, or
+            // cancelling the save dialog, keeps the current project.
+            if (this.oldProjectVal != this.newProjectVal)
+            {
+                DialogResult result = MessageBox.Show("Current Project: " + this.projectName + " has been modified, Save it?", "Confirm", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (result == DialogResult.Cancel)
+                    return;
+                if (result == DialogResult.Yes)
+                {
+                    this.newProjectVal = this.getProjectValue();
+                    if (this.projectLoaded)
+                        this.saveProject(this.currentFile);
+                    else if (this.sfdProj.ShowDialog() == DialogResult.OK)
+                        this.saveProject(this.sfdProj.FileName);
+                    else
+                        return;
+                }
+            }
+            // Cancelling the dialog returns before the load starts, so the current project and
+            // its "modified" state stay as they are.
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Barcode Project File(*.bpf)|*.bpf";
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             try
             {
                 // loadingProject stays true for the whole load so handlers fired by setting
                 // controls can tell a load from a user edit; the outer finally clears it even on
-                // cancel or a corrupt file.
+                // a corrupt file.
                 this.loadingProject = true;
-                OpenFileDialog dialog = new OpenFileDialog();
-                dialog.Filter = "Barcode Project File(*.bpf)|*.bpf";
-                if (dialog.ShowDialog() != DialogResult.OK)
-                {
-                    // Returning here still runs the outer finally, which redraws and resets both
-                    // project values, so cancelling the dialog also discards any pending
-                    // "modified" state.
-                    return;
-                }
                 TextReader reader = new StreamReader(dialog.FileName);
                 string str = reader.ReadToEnd();
                 reader.Close();
@@ -820,6 +835,9 @@ namespace BarcodeGenerator
             catch (Exception)
             {
                 MessageBox.Show("Project File is Corrupted.", "Corrupt Project File", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // The next save asks for a file name rather than overwriting the corrupt file
+                // with this half-loaded state.
+                this.projectLoaded = false;
             }
             finally
             {

@@ -287,8 +287,17 @@ namespace BarcodeGenerator.Tests
             });
             Ui.WithForm(form =>
             {
+                // Open offers to save a changed form, and a cancelled Open keeps it changed.
+                form.Get<TextBox>("captionTextBox").Text = "Changed";
+                var messages = new List<string>();
+                Ui.AnswerMessage(DialogResult.No, messages);
+                Ui.Answer(f => f.GetType().Name == "DialogForm", f => f.Press("Cancel"));
+                form.Raise("openProjB_Click");
+                Assert.NotEqual(form.Get<string>("oldProjectVal"), form.Get<string>("newProjectVal"));
+                Ui.AnswerMessage(DialogResult.No, messages);
                 Ui.AnswerFile(file, "Open");
                 form.Raise("openProjB_Click");
+                Assert.Equal(2, messages.Count(m => m.EndsWith("has been modified, Save it?")));
                 Assert.Equal(saved, form.Call("getProjectValue"));
                 Assert.Equal("Barcode Generator-labels.bpf", form.Text);
             });

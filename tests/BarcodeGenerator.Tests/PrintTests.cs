@@ -23,6 +23,15 @@ namespace BarcodeGenerator.Tests
             form.Get<NumericUpDown>("rowBox").Value = 4;
         }
 
+        /// <summary>Prints through a preview controller: the pages as Mono draws them, 100 pixels to the inch.</summary>
+        static Bitmap[] PrintedPages(Form1 form)
+        {
+            var controller = new PreviewPrintController();
+            form.Get<PrintDocument>("printDoc").PrintController = controller;
+            form.Raise("printButton_Click");
+            return controller.GetPreviewPageInfo().Select(page => (Bitmap)page.Image).ToArray();
+        }
+
         [Fact]
         public void EnteringThePrintTabBuildsTheListImagesAndCountsPages()
         {
@@ -65,6 +74,43 @@ namespace BarcodeGenerator.Tests
                 Assert.True(form.Get<CheckBox>("manualAllign").Checked);
                 form.Get<NumericUpDown>("columnBox").Value = 10;
                 Assert.Equal(3, form.Get<NumericUpDown>("columnBox").Value);
+            });
+        }
+
+        [Fact]
+        public void AWiderValueOnALaterSheetCutsTheColumnsAndEveryValueIsPrinted()
+        {
+            // 35 Code 128 values on 3 x 5 sheets; the 30th, on the second sheet, is too wide for its third column.
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, Enumerable.Range(10, 35).Select(i => i == 39 ? "ABCDEFGHIJKLMNOPQRSTUVWXYZ" : "" + i));
+            Ui.WithForm(form =>
+            {
+                form.Get<ComboBox>("styleList").SelectedIndex = 9;
+                Ui.AnswerFile(file, "Open");
+                form.Raise("button2_Click");
+                form.Get<TabControl>("tabControl1").SelectedIndex = 2;
+                Assert.Equal(3, form.Get<NumericUpDown>("columnBox").Value);
+                Bitmap[] pages = PrintedPages(form);
+                Assert.Equal(2, form.Get<NumericUpDown>("columnBox").Value);
+                Assert.Equal(4, pages.Length);
+            });
+        }
+
+        [Fact]
+        public void AutoAlignmentPrintsColumnsTheirPrintedWidthAndGapApart()
+        {
+            Ui.WithForm(form =>
+            {
+                PrintList(form, 12);
+                form.Get<CheckBox>("autoAllign").Checked = true;
+                Bitmap page = PrintedPages(form)[0];
+                // Where each column's ink starts: the labels are alike, so these lie a column pitch apart.
+                bool[] ink = Enumerable.Range(0, page.Width).Select(x => Enumerable.Range(0, page.Height).Any(y => page.GetPixel(x, y).GetBrightness() < 0.5f)).ToArray();
+                int[] starts = Enumerable.Range(10, page.Width - 10).Where(x => ink[x] && !ink.Skip(x - 10).Take(10).Contains(true)).ToArray();
+                float pitch = (form.Get<float>("horizontalGap") + form.Get<Image>("image").Width) * 100 / form.Get<float>("screenDpiX");
+                Assert.Equal(3, starts.Length);
+                Assert.InRange(starts[1] - starts[0], pitch - 1, pitch + 1);
+                Assert.InRange(starts[2] - starts[1], pitch - 1, pitch + 1);
             });
         }
 
@@ -139,6 +185,9 @@ namespace BarcodeGenerator.Tests
                 form.Raise("printerSettingB_Click");
                 Assert.Equal("PDF", form.Get<System.Windows.Forms.Label>("printerNameL").Text);
                 form.Raise("CopyImage_Click");
+                Assert.Equal(form.Get<Bitmap>("printImage").Size, Ui.ClipboardImage().Size);
+                // Printing leaves what was copied on the clipboard.
+                PrintedPages(form);
                 Assert.Equal(form.Get<Bitmap>("printImage").Size, Ui.ClipboardImage().Size);
             });
         }
