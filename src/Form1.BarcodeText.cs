@@ -29,16 +29,16 @@ namespace BarcodeGenerator
                 int addHeight = 8;
                 graphic = System.Drawing.Graphics.FromImage(image);
                 MeasureItemEventArgs mie = new MeasureItemEventArgs(graphic, 2);
-                SizeF textRectangle = mie.Graphics.MeasureString(text, barcodeFont);
+                SizeF textExtent = mie.Graphics.MeasureString(text, barcodeFont);
                 // The first and last characters are measured on their own because they are drawn
                 // outside the bar groups, at the left edge and flush right; an empty text throws
                 // here, so callers must pass at least one character.
                 SizeF charSize = mie.Graphics.MeasureString("" + text.ToCharArray()[0], barcodeFont);
-                SizeF charSize1 = mie.Graphics.MeasureString("" + text.ToCharArray()[text.Length - 1], barcodeFont);
+                SizeF lastCharSize = mie.Graphics.MeasureString("" + text.ToCharArray()[text.Length - 1], barcodeFont);
                 float width = image.Width;
                 // The bitmap is at least as tall as the measured text and at least 8 bar-widths,
                 // so a small font still leaves room for the squeezed barcode.
-                float height = System.Math.Max(textRectangle.Height, addHeight * (int)barWidth.Value);
+                float height = System.Math.Max(textExtent.Height, addHeight * (int)barWidth.Value);
                 Bitmap b = new Bitmap((int)width, (int)height);
                 Graphics g = Graphics.FromImage(b);
 
@@ -58,10 +58,10 @@ namespace BarcodeGenerator
                     // The two 42-module windows, starting at modules 12 and 58, are blanked so the
                     // digits can sit in the gaps between guard bars; with barWidth 3 the left
                     // window spans x 36 to 162.
-                    RectangleF factor = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    RectangleF factor1 = new RectangleF(58 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    g.FillRectangle(brush, factor1);
-                    g.FillRectangle(brush, factor);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    RectangleF rightWindow = new RectangleF(58 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    g.FillRectangle(brush, rightWindow);
+                    g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
                         g.DrawString("" + text.ToCharArray()[0], barcodeFont, tBrush, 0, 0);
@@ -80,15 +80,15 @@ namespace BarcodeGenerator
                         // and hidden.
                         if (!(addChecksum.Checked && !showChecksum.Checked))
                         {
-                            g.DrawString("" + text.ToCharArray()[text.Length - 1], barcodeFont, tBrush, width - charSize1.Width, 0);
+                            g.DrawString("" + text.ToCharArray()[text.Length - 1], barcodeFont, tBrush, width - lastCharSize.Width, 0);
                         }
 
                     }
                 }
                 if (styleList.SelectedIndex == 1)
                 {
-                    RectangleF factor = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    g.FillRectangle(brush, factor);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
                         g.DrawString("" + text.ToCharArray()[0], barcodeFont, tBrush, 0, 0);
@@ -97,17 +97,17 @@ namespace BarcodeGenerator
                         SizeF fSize = mie.Graphics.MeasureString(text.Substring(1, 6), barcodeFont);
                         float fWidth = fSize.Width;
                         g.DrawString("" + text.Substring(1, 6), barcodeFont, tBrush, 12 * (int)barWidth.Value + ((42) * (int)barWidth.Value - fWidth) / 2, 0);
-                        g.DrawString("" + text.ToCharArray()[text.Length - 1], barcodeFont, tBrush, width - charSize1.Width, 0);
+                        g.DrawString("" + text.ToCharArray()[text.Length - 1], barcodeFont, tBrush, width - lastCharSize.Width, 0);
                     }
                 }
 
                 // Styles 2 and 24 share one layout: a leading digit, then two groups of six.
                 if (styleList.SelectedIndex == 2 || styleList.SelectedIndex == 24)
                 {
-                    RectangleF factor = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    RectangleF factor1 = new RectangleF(58 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    g.FillRectangle(brush, factor1);
-                    g.FillRectangle(brush, factor);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    RectangleF rightWindow = new RectangleF(58 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    g.FillRectangle(brush, rightWindow);
+                    g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
                         g.DrawString("" + text.ToCharArray()[0], barcodeFont, tBrush, 0, 0);
@@ -136,10 +136,10 @@ namespace BarcodeGenerator
                 {
                     // Style 3 uses two 28-module windows at modules 12 and 44, with no digit
                     // outside the guard bars.
-                    RectangleF factor = new RectangleF(12 * (int)barWidth.Value, 0, (28) * (int)barWidth.Value, height);
-                    RectangleF factor1 = new RectangleF(44 * (int)barWidth.Value, 0, (28) * (int)barWidth.Value, height);
-                    g.FillRectangle(brush, factor1);
-                    g.FillRectangle(brush, factor);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (28) * (int)barWidth.Value, height);
+                    RectangleF rightWindow = new RectangleF(44 * (int)barWidth.Value, 0, (28) * (int)barWidth.Value, height);
+                    g.FillRectangle(brush, rightWindow);
+                    g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
                         SizeF fSize = mie.Graphics.MeasureString(text.Substring(0, 4), barcodeFont);
@@ -172,13 +172,13 @@ namespace BarcodeGenerator
             {
                 graphic = System.Drawing.Graphics.FromImage(image);
                 MeasureItemEventArgs mie = new MeasureItemEventArgs(graphic, 2);
-                SizeF textRectangle = mie.Graphics.MeasureString(text, barcodeFont);
+                SizeF textExtent = mie.Graphics.MeasureString(text, barcodeFont);
                 // The bitmap is as wide as the barcode or the text, whichever is larger, so long
                 // text is not clipped.
-                float width = System.Math.Max(textRectangle.Width, image.Width);
+                float width = System.Math.Max(textExtent.Width, image.Width);
                 // The extra 20 percent of height leaves a margin; the text is drawn a tenth of its
                 // height down, so about that much padding sits above and below.
-                float height = textRectangle.Height * 1.2f;
+                float height = textExtent.Height * 1.2f;
                 // A zero height would make the Bitmap constructor throw, so a 5-pixel strip is
                 // used instead, and the same strip when text is hidden.
                 if (height == 0)
@@ -194,22 +194,22 @@ namespace BarcodeGenerator
 
                 SolidBrush brush = new SolidBrush(backgroundColor);
                 SolidBrush tBrush = new SolidBrush(barcodeFontColor);
-                float factor = 0;
+                float textLeft = 0;
                 if (centerAllignBox.Checked)
                 {
                     // Centring uses half the spare width; with a width of 200 and text 120 wide,
                     // the offset is 40.
-                    factor = (width - textRectangle.Width) / 2;
+                    textLeft = (width - textExtent.Width) / 2;
                 }
                 else if (rightAllignBox.Checked)
                 {
-                    factor = width - textRectangle.Width;
+                    textLeft = width - textExtent.Width;
                 }
                 RectangleF border = new RectangleF(0, 0, image.Width, image.Height);
                 g.FillRectangle(brush, border);
                 if (!hideTextBox.Checked)
                 {
-                    g.DrawString(text, barcodeFont, tBrush, factor, textRectangle.Height / 10);
+                    g.DrawString(text, barcodeFont, tBrush, textLeft, textExtent.Height / 10);
                 }
                 g.Save();
                 g.Dispose();
@@ -553,10 +553,10 @@ namespace BarcodeGenerator
                         return false;
                     }
                 case 23:
-                    string chars20 = "0123456789";
-                    if (!Prog.validString(chars20, barcodeValueBoxText))
+                    string chars23 = "0123456789";
+                    if (!Prog.validString(chars23, barcodeValueBoxText))
                     {
-                        messageBox.Text = "Only Following Characters are Valid: '" + chars20 + "' .";
+                        messageBox.Text = "Only Following Characters are Valid: '" + chars23 + "' .";
                         return true;
                     }
 
@@ -575,10 +575,10 @@ namespace BarcodeGenerator
                     messageBox.Text = "";
                     return false;
                 case 26:
-                    string chars25 = "0123456789";
-                    if (!Prog.validString(chars25, barcodeValueBoxText))
+                    string chars26 = "0123456789";
+                    if (!Prog.validString(chars26, barcodeValueBoxText))
                     {
-                        messageBox.Text = "Only Following Characters are Valid: '" + chars25 + "' .";
+                        messageBox.Text = "Only Following Characters are Valid: '" + chars26 + "' .";
                         return true;
                     }
 
@@ -851,38 +851,38 @@ namespace BarcodeGenerator
         }
 
         /// <summary>
-        /// Builds one text from the settings, with dilim between fields; the order of fields is the
-        /// file format, so a reader must split them back in the same order.
+        /// Builds one text from the settings, with fieldDelimiter between fields; the order of
+        /// fields is the file format, so a reader must split them back in the same order.
         /// </summary>
         public string getProjectValue()
         {
             string value = "";
             // Each field is appended by its default ToString, so booleans become True or False and
             // numeric values keep their decimal text.
-            value += styleList.SelectedIndex + dilim + addChecksum.Checked + dilim + barcodeValueBox.Text + dilim + captionTextBox.Text + dilim + barHeight.Value + dilim + barWidth.Value + dilim + hideCaptionBox.Checked + dilim + hideTextBox.Checked + dilim + leftAllignBox.Checked + dilim + centerAllignBox.Checked + dilim + rightAllignBox.Checked + dilim;
-            // Each list item is wrapped as item@;@ after a leading @, so an empty list gives just
-            // "@"; an item containing dilim or "@;@" breaks the split on reading.
-            string values = "@";
+            value += styleList.SelectedIndex + fieldDelimiter + addChecksum.Checked + fieldDelimiter + barcodeValueBox.Text + fieldDelimiter + captionTextBox.Text + fieldDelimiter + barHeight.Value + fieldDelimiter + barWidth.Value + fieldDelimiter + hideCaptionBox.Checked + fieldDelimiter + hideTextBox.Checked + fieldDelimiter + leftAllignBox.Checked + fieldDelimiter + centerAllignBox.Checked + fieldDelimiter + rightAllignBox.Checked + fieldDelimiter;
+            // Each list item is followed by itemDelimiter after a leading @, so an empty list gives
+            // just "@"; an item containing either delimiter breaks the split on reading.
+            string barcodeItems = "@";
 
-            string values1 = "@";
+            string captionItems = "@";
             if (barcodeList.Items.Count > 0)
             {
                 for (int i = 0; i < barcodeList.Items.Count; i++)
                 {
-                    values += barcodeList.Items[i] + "@" + ";" + "@";
+                    barcodeItems += barcodeList.Items[i] + itemDelimiter;
                 }
             }
             if (captionList.Items.Count > 0)
             {
                 for (int i = 0; i < captionList.Items.Count; i++)
                 {
-                    values1 += captionList.Items[i] + "@" + ";" + "@";
+                    captionItems += captionList.Items[i] + itemDelimiter;
                 }
             }
-            value += values + dilim + values1;
+            value += barcodeItems + fieldDelimiter + captionItems;
             // The page size is stored as width times 100 divided by the screen DPI, in hundredths
             // of an inch; with 850 pixels at 96 DPI it is saved as 885 after truncation.
-            value += dilim + columnBox.Value + dilim + rowBox.Value + dilim + leftMar.Value + dilim + topMar.Value + dilim + autoAllign.Checked + dilim + labelProductNameL.Text + dilim + Lwidth.Value + dilim + Lheight.Value + dilim + hPit.Value + dilim + vPit.Value + dilim + printerNameL.Text + dilim + paperNameL.Text + dilim + (int)(pageWidth * 100 / screenDpiX) + dilim + (int)(pageHeight * 100 / screenDpiY);
+            value += fieldDelimiter + columnBox.Value + fieldDelimiter + rowBox.Value + fieldDelimiter + leftMar.Value + fieldDelimiter + topMar.Value + fieldDelimiter + autoAllign.Checked + fieldDelimiter + labelProductNameL.Text + fieldDelimiter + Lwidth.Value + fieldDelimiter + Lheight.Value + fieldDelimiter + hPit.Value + fieldDelimiter + vPit.Value + fieldDelimiter + printerNameL.Text + fieldDelimiter + paperNameL.Text + fieldDelimiter + (int)(pageWidth * 100 / screenDpiX) + fieldDelimiter + (int)(pageHeight * 100 / screenDpiY);
 
             return value;
         }

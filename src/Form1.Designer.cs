@@ -1671,10 +1671,10 @@ namespace BarcodeGenerator {
         public bool printingInProgress;
         public bool printpreview;
         public bool tooLarge;
-        private int printRows1;
-        private int printCols1;
-        private float horizontalGap1;
-        private float verticalGap1;
+        private int fittedPrintRows;
+        private int fittedPrintCols;
+        private float fittedHorizontalGap;
+        private float fittedVerticalGap;
         private bool listChanged;
         private string seqPerfixText;
         private string seqSuffixText;

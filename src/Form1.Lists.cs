@@ -128,12 +128,12 @@ namespace BarcodeGenerator
                 // added, so their lengths do not affect it.
                 for (int j = 0; j < sequenceList.Length; j++)
                 {
-                    string burnString = "";
+                    string zeroPadding = "";
                     for (int k = 0; k < sequenceList[sequenceList.Length - 1].Length - sequenceList[j].Length; k++)
                     {
-                        burnString = "0" + burnString ;
+                        zeroPadding = "0" + zeroPadding ;
                     }
-                    sequenceList[j] = burnString + sequenceList[j];
+                    sequenceList[j] = zeroPadding + sequenceList[j];
                 }
                 for (int i = 0; i < sequenceList.Length; i++)
                 {
@@ -165,8 +165,8 @@ namespace BarcodeGenerator
                 // could never find enough unique values and would not finish.
                 if (randLen < 5)
                 {
-                    long tmp = (long)(Math.Pow(10, (double)randLen) - Math.Pow(10, (double)(randLen - 1)));
-                    if (randNum > tmp)
+                    long possibleValues = (long)(Math.Pow(10, (double)randLen) - Math.Pow(10, (double)(randLen - 1)));
+                    if (randNum > possibleValues)
                     {
                         MessageBox.Show("Length is too less. Please increase the length", "List Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -332,12 +332,12 @@ namespace BarcodeGenerator
                 }
                 for (int j = 0; j < sequenceList.Length; j++)
                 {
-                    string burnString = "";
+                    string zeroPadding = "";
                     for (int k = 0; k < sequenceList[sequenceList.Length - 1].Length - sequenceList[j].Length; k++)
                     {
-                        burnString = "0" + burnString;
+                        zeroPadding = "0" + zeroPadding;
                     }
-                    sequenceList[j] = burnString + sequenceList[j];
+                    sequenceList[j] = zeroPadding + sequenceList[j];
                 }
                 for (int i = 0; i < sequenceList.Length; i++)
                 {
@@ -363,8 +363,8 @@ namespace BarcodeGenerator
                 }
                 if (randLen < 5)
                 {
-                    long tmp = (long)(Math.Pow(10, (double)randLen) - Math.Pow(10, (double)(randLen - 1)));
-                    if (randNum > tmp)
+                    long possibleValues = (long)(Math.Pow(10, (double)randLen) - Math.Pow(10, (double)(randLen - 1)));
+                    if (randNum > possibleValues)
                     {
                         MessageBox.Show("Length is too less. Please increase the length", "List Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;

@@ -322,26 +322,26 @@ namespace BarcodeGenerator
                         if (((pageWidth - 2 * leftMargin) - printCols * image.Width) / (printCols + 1) >= 0)
                         {
                             horizontalGap = ((pageWidth - 2 * leftMargin) - printCols * image.Width) / (printCols + 1);
-                            printCols1 = printCols;
-                            horizontalGap1 = horizontalGap;
+                            fittedPrintCols = printCols;
+                            fittedHorizontalGap = horizontalGap;
                         }
                         else
                         {
-                            printCols = printCols1;
+                            printCols = fittedPrintCols;
                             columnBox.Value = printCols;
-                            horizontalGap = horizontalGap1;
+                            horizontalGap = fittedHorizontalGap;
                         }
                         if (((pageHeight - 2 * topMargin) - printRows * image.Height) / (printRows + 1) >= 0)
                         {
                             verticalGap = ((pageHeight - 2 * topMargin) - printRows * image.Height) / (printRows + 1);
-                            verticalGap1 = verticalGap;
-                            printRows1 = printRows;
+                            fittedVerticalGap = verticalGap;
+                            fittedPrintRows = printRows;
                         }
                         else
                         {
-                            printRows = printRows1;
+                            printRows = fittedPrintRows;
                             rowBox.Value = printRows;
-                            verticalGap = verticalGap1;
+                            verticalGap = fittedVerticalGap;
                         }
                     }
                     bool done = false;
@@ -456,26 +456,26 @@ namespace BarcodeGenerator
                         if (((pageWidth - 2 * leftMargin) - printCols * image.Width) / (printCols + 1) >= 0)
                         {
                             horizontalGap = ((pageWidth - 2 * leftMargin) - printCols * image.Width) / (printCols + 1);
-                            printCols1 = printCols;
-                            horizontalGap1 = horizontalGap;
+                            fittedPrintCols = printCols;
+                            fittedHorizontalGap = horizontalGap;
                         }
                         else
                         {
-                            printCols = printCols1;
+                            printCols = fittedPrintCols;
                             columnBox.Value = printCols;
-                            horizontalGap = horizontalGap1;
+                            horizontalGap = fittedHorizontalGap;
                         }
                         if (((pageHeight - 2 * topMargin) - printRows * image.Height) / (printRows + 1) >= 0)
                         {
                             verticalGap = ((pageHeight - 2 * topMargin) - printRows * image.Height) / (printRows + 1);
-                            verticalGap1 = verticalGap;
-                            printRows1 = printRows;
+                            fittedVerticalGap = verticalGap;
+                            fittedPrintRows = printRows;
                         }
                         else
                         {
-                            printRows = printRows1;
+                            printRows = fittedPrintRows;
                             rowBox.Value = printRows;
-                            verticalGap = verticalGap1;
+                            verticalGap = fittedVerticalGap;
                         }
                     }
                     bool stopped = false;
@@ -813,16 +813,16 @@ namespace BarcodeGenerator
             newProjectVal = getProjectValue();
             // For these style indices, the checksum options are hidden.
             int[] styleNumbers = {1, 4, 5, 9, 10, 11, 12, 15, 20, 21, 23, 33, 26, 27, 28, 30, 31, 32, 25};
-            Boolean flag = false;
+            Boolean hidesChecksum = false;
             for (int i = 0; i < styleNumbers.Length; i++)
             {
                 if (styleList.SelectedIndex == styleNumbers[i])
                 {
-                    flag = true;
+                    hidesChecksum = true;
                     break;
                 }
             }
-            if (flag == true)
+            if (hidesChecksum == true)
             {
                 addChecksum.Visible = false;
                 showChecksum.Visible = false;

@@ -601,73 +601,73 @@ namespace BarcodeGenerator
                 this.projectLoaded = false;
                 this.projectName = "Untitled Project";
                 this.Text = "Barcode Generator-" + this.projectName;
-                string[] separator = new string[] { this.dilim };
-                string[] textArray2 = this.untitledProject.Split(separator, StringSplitOptions.None);
-                this.styleList.SelectedIndex = int.Parse(textArray2[0]);
-                this.addChecksum.Checked = bool.Parse(textArray2[1]);
+                string[] separator = new string[] { this.fieldDelimiter };
+                string[] projectFields = this.untitledProject.Split(separator, StringSplitOptions.None);
+                this.styleList.SelectedIndex = int.Parse(projectFields[0]);
+                this.addChecksum.Checked = bool.Parse(projectFields[1]);
                 this.barcodeList.Items.Clear();
                 this.captionList.Items.Clear();
                 this.saveListToArray();
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                if (textArray2[12].Length > 1)
+                if (projectFields[12].Length > 1)
                 {
-                    textArray2[12] = textArray2[12].Substring(1, textArray2[12].Length - 1);
-                    string[] separator2 = new string[] { this.dilim1 };
-                    string[] textArray3 = textArray2[12].Split(
-                        separator2,
+                    projectFields[12] = projectFields[12].Substring(1, projectFields[12].Length - 1);
+                    string[] listSeparator = new string[] { this.itemDelimiter };
+                    string[] projectCaptions = projectFields[12].Split(
+                        listSeparator,
                         StringSplitOptions.RemoveEmptyEntries);
-                    this.captionList.Items.AddRange(textArray3);
+                    this.captionList.Items.AddRange(projectCaptions);
                     this.saveListToArray();
                 }
                 else
                 {
-                    this.captionTextBox.Text = textArray2[3];
+                    this.captionTextBox.Text = projectFields[3];
                 }
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                if (textArray2[11].Length > 1)
+                if (projectFields[11].Length > 1)
                 {
-                    textArray2[11] = textArray2[11].Substring(1, textArray2[11].Length - 1);
-                    string[] separator3 = new string[] { this.dilim1 };
+                    projectFields[11] = projectFields[11].Substring(1, projectFields[11].Length - 1);
+                    string[] listSeparator = new string[] { this.itemDelimiter };
                     this.barcodeList.Items.AddRange(
-                        textArray2[11].Split(separator3, StringSplitOptions.RemoveEmptyEntries));
+                        projectFields[11].Split(listSeparator, StringSplitOptions.RemoveEmptyEntries));
                     this.saveListToArray();
                 }
                 else
                 {
-                    this.barcodeValueBox.Text = textArray2[2];
+                    this.barcodeValueBox.Text = projectFields[2];
                 }
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                this.barHeight.Value = decimal.Parse(textArray2[4]);
-                this.barWidth.Value = int.Parse(textArray2[5]);
-                this.hideCaptionBox.Checked = bool.Parse(textArray2[6]);
-                this.hideTextBox.Checked = bool.Parse(textArray2[7]);
-                this.leftAllignBox.Checked = bool.Parse(textArray2[8]);
-                this.centerAllignBox.Checked = bool.Parse(textArray2[9]);
-                this.rightAllignBox.Checked = bool.Parse(textArray2[10]);
+                this.barHeight.Value = decimal.Parse(projectFields[4]);
+                this.barWidth.Value = int.Parse(projectFields[5]);
+                this.hideCaptionBox.Checked = bool.Parse(projectFields[6]);
+                this.hideTextBox.Checked = bool.Parse(projectFields[7]);
+                this.leftAllignBox.Checked = bool.Parse(projectFields[8]);
+                this.centerAllignBox.Checked = bool.Parse(projectFields[9]);
+                this.rightAllignBox.Checked = bool.Parse(projectFields[10]);
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
                 try
                 {
                     this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                    this.printerSettings.PrinterName = textArray2[23];
+                    this.printerSettings.PrinterName = projectFields[23];
                     this.printerSettings.DefaultPageSettings.PaperSize = new PaperSize(
-                        textArray2[24],
-                        int.Parse(textArray2[25]),
-                        int.Parse(textArray2[26]));
-                    this.pageWidth = (int)((float)int.Parse(textArray2[25]) * this.screenDpiX / 100f);
-                    this.pageHeight = (int)((float)int.Parse(textArray2[26]) * this.screenDpiX / 100f);
-                    this.paperNameL.Text = textArray2[24];
-                    this.printerNameL.Text = textArray2[23];
+                        projectFields[24],
+                        int.Parse(projectFields[25]),
+                        int.Parse(projectFields[26]));
+                    this.pageWidth = (int)((float)int.Parse(projectFields[25]) * this.screenDpiX / 100f);
+                    this.pageHeight = (int)((float)int.Parse(projectFields[26]) * this.screenDpiX / 100f);
+                    this.paperNameL.Text = projectFields[24];
+                    this.printerNameL.Text = projectFields[23];
                     this.printDoc.PrinterSettings = this.printerSettings;
-                    this.topMar.Value = decimal.Parse(textArray2[16]);
-                    this.leftMar.Value = decimal.Parse(textArray2[15]);
-                    this.autoAllign.Checked = bool.Parse(textArray2[17]);
-                    this.Lwidth.Value = decimal.Parse(textArray2[19]);
-                    this.Lheight.Value = decimal.Parse(textArray2[20]);
-                    this.hPit.Value = decimal.Parse(textArray2[21]);
-                    this.vPit.Value = decimal.Parse(textArray2[22]);
-                    this.columnBox.Value = int.Parse(textArray2[13]);
-                    this.rowBox.Value = int.Parse(textArray2[14]);
-                    this.labelProductNameL.Text = textArray2[18];
+                    this.topMar.Value = decimal.Parse(projectFields[16]);
+                    this.leftMar.Value = decimal.Parse(projectFields[15]);
+                    this.autoAllign.Checked = bool.Parse(projectFields[17]);
+                    this.Lwidth.Value = decimal.Parse(projectFields[19]);
+                    this.Lheight.Value = decimal.Parse(projectFields[20]);
+                    this.hPit.Value = decimal.Parse(projectFields[21]);
+                    this.vPit.Value = decimal.Parse(projectFields[22]);
+                    this.columnBox.Value = int.Parse(projectFields[13]);
+                    this.rowBox.Value = int.Parse(projectFields[14]);
+                    this.labelProductNameL.Text = projectFields[18];
                 }
                 catch (Exception)
                 {
@@ -691,10 +691,10 @@ namespace BarcodeGenerator
         }
 
         /// <summary>
-        /// Reads a .bpf project as one string split on dilim, with fields by index: 0 style, 1
-        /// checksum, 2 barcode value, 3 caption, 4 bar height, 5 bar width, 6-10 hide and align
-        /// flags, 11 barcode list, 12 caption list, 13 columns, 14 rows, 15 left margin, 16 top
-        /// margin, 17 auto align, 18 label name, 19 width, 20 height, 21 and 22 pitches, 23
+        /// Reads a .bpf project as one string split on fieldDelimiter, with fields by index: 0
+        /// style, 1 checksum, 2 barcode value, 3 caption, 4 bar height, 5 bar width, 6-10 hide and
+        /// align flags, 11 barcode list, 12 caption list, 13 columns, 14 rows, 15 left margin, 16
+        /// top margin, 17 auto align, 18 label name, 19 width, 20 height, 21 and 22 pitches, 23
         /// printer, 24-26 paper name, width, height.
         /// </summary>
         private void openProjB_Click(object sender, EventArgs e)
@@ -738,12 +738,12 @@ namespace BarcodeGenerator
                 this.currentFile = dialog.FileName;
                 this.projectName = dialog.SafeFileName;
                 this.Text = "Barcode Generator-" + this.projectName;
-                string[] separator = new string[] { this.dilim };
+                string[] separator = new string[] { this.fieldDelimiter };
                 // StringSplitOptions.None keeps empty fields so each index lines up with its slot
                 // even when a saved value is blank.
-                string[] textArray2 = str.Split(separator, StringSplitOptions.None);
-                this.styleList.SelectedIndex = int.Parse(textArray2[0]);
-                this.addChecksum.Checked = bool.Parse(textArray2[1]);
+                string[] projectFields = str.Split(separator, StringSplitOptions.None);
+                this.styleList.SelectedIndex = int.Parse(projectFields[0]);
+                this.addChecksum.Checked = bool.Parse(projectFields[1]);
                 this.barcodeList.Items.Clear();
                 this.captionList.Items.Clear();
                 this.saveListToArray();
@@ -752,41 +752,41 @@ namespace BarcodeGenerator
                 // itself from counting as a modification.
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
                 // A list field longer than one character holds a list; its first character is
-                // dropped before splitting on dilim1. A field of length 0 or 1 means no list, and
-                // the single value from field 3 (or 2) is used instead.
-                if (textArray2[12].Length > 1)
+                // dropped before splitting on itemDelimiter. A field of length 0 or 1 means no list,
+                // and the single value from field 3 (or 2) is used instead.
+                if (projectFields[12].Length > 1)
                 {
-                    textArray2[12] = textArray2[12].Substring(1, textArray2[12].Length - 1);
-                    string[] separator2 = new string[] { this.dilim1 };
+                    projectFields[12] = projectFields[12].Substring(1, projectFields[12].Length - 1);
+                    string[] listSeparator = new string[] { this.itemDelimiter };
                     this.captionList.Items.AddRange(
-                        textArray2[12].Split(separator2, StringSplitOptions.RemoveEmptyEntries));
+                        projectFields[12].Split(listSeparator, StringSplitOptions.RemoveEmptyEntries));
                     this.saveListToArray();
                 }
                 else
                 {
-                    this.captionTextBox.Text = textArray2[3];
+                    this.captionTextBox.Text = projectFields[3];
                 }
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                if (textArray2[11].Length > 1)
+                if (projectFields[11].Length > 1)
                 {
-                    textArray2[11] = textArray2[11].Substring(1, textArray2[11].Length - 1);
-                    string[] separator3 = new string[] { this.dilim1 };
+                    projectFields[11] = projectFields[11].Substring(1, projectFields[11].Length - 1);
+                    string[] listSeparator = new string[] { this.itemDelimiter };
                     this.barcodeList.Items.AddRange(
-                        textArray2[11].Split(separator3, StringSplitOptions.RemoveEmptyEntries));
+                        projectFields[11].Split(listSeparator, StringSplitOptions.RemoveEmptyEntries));
                     this.saveListToArray();
                 }
                 else
                 {
-                    this.barcodeValueBox.Text = textArray2[2];
+                    this.barcodeValueBox.Text = projectFields[2];
                 }
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                this.barHeight.Value = decimal.Parse(textArray2[4]);
-                this.barWidth.Value = int.Parse(textArray2[5]);
-                this.hideCaptionBox.Checked = bool.Parse(textArray2[6]);
-                this.hideTextBox.Checked = bool.Parse(textArray2[7]);
-                this.leftAllignBox.Checked = bool.Parse(textArray2[8]);
-                this.centerAllignBox.Checked = bool.Parse(textArray2[9]);
-                this.rightAllignBox.Checked = bool.Parse(textArray2[10]);
+                this.barHeight.Value = decimal.Parse(projectFields[4]);
+                this.barWidth.Value = int.Parse(projectFields[5]);
+                this.hideCaptionBox.Checked = bool.Parse(projectFields[6]);
+                this.hideTextBox.Checked = bool.Parse(projectFields[7]);
+                this.leftAllignBox.Checked = bool.Parse(projectFields[8]);
+                this.centerAllignBox.Checked = bool.Parse(projectFields[9]);
+                this.rightAllignBox.Checked = bool.Parse(projectFields[10]);
                 this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
                 // The print and label fields sit in their own try with an empty catch: a file
                 // missing fields 13-26, or a printer that no longer exists, still opens with the
@@ -795,31 +795,31 @@ namespace BarcodeGenerator
                 try
                 {
                     this.newProjectVal = (this.oldProjectVal = this.getProjectValue());
-                    this.printerSettings.PrinterName = textArray2[23];
+                    this.printerSettings.PrinterName = projectFields[23];
                     this.printerSettings.DefaultPageSettings.PaperSize = new PaperSize(
-                        textArray2[24],
-                        int.Parse(textArray2[25]),
-                        int.Parse(textArray2[26]));
+                        projectFields[24],
+                        int.Parse(projectFields[25]),
+                        int.Parse(projectFields[26]));
                     // Paper size from the file is in hundredths of an inch, so it is scaled by
                     // screen DPI. Example: 850 at 96 DPI gives 850 * 96 / 100 = 816 pixels.
-                    this.pageWidth = (int)((float)int.Parse(textArray2[25]) * this.screenDpiX / 100f);
-                    this.pageHeight = (int)((float)int.Parse(textArray2[26]) * this.screenDpiX / 100f);
-                    this.paperNameL.Text = textArray2[24];
-                    this.printerNameL.Text = textArray2[23];
+                    this.pageWidth = (int)((float)int.Parse(projectFields[25]) * this.screenDpiX / 100f);
+                    this.pageHeight = (int)((float)int.Parse(projectFields[26]) * this.screenDpiX / 100f);
+                    this.paperNameL.Text = projectFields[24];
+                    this.printerNameL.Text = projectFields[23];
                     this.printDoc.PrinterSettings = this.printerSettings;
-                    this.topMar.Value = decimal.Parse(textArray2[16]);
-                    this.leftMar.Value = decimal.Parse(textArray2[15]);
+                    this.topMar.Value = decimal.Parse(projectFields[16]);
+                    this.leftMar.Value = decimal.Parse(projectFields[15]);
                     // autoAllign is set before the label sizes because its handler toggles
                     // manualAllign and the measure panel, and the later sizes must land on the
                     // panel in its final state.
-                    this.autoAllign.Checked = bool.Parse(textArray2[17]);
-                    this.Lwidth.Value = decimal.Parse(textArray2[19]);
-                    this.Lheight.Value = decimal.Parse(textArray2[20]);
-                    this.hPit.Value = decimal.Parse(textArray2[21]);
-                    this.vPit.Value = decimal.Parse(textArray2[22]);
-                    this.columnBox.Value = int.Parse(textArray2[13]);
-                    this.rowBox.Value = int.Parse(textArray2[14]);
-                    this.labelProductNameL.Text = textArray2[18];
+                    this.autoAllign.Checked = bool.Parse(projectFields[17]);
+                    this.Lwidth.Value = decimal.Parse(projectFields[19]);
+                    this.Lheight.Value = decimal.Parse(projectFields[20]);
+                    this.hPit.Value = decimal.Parse(projectFields[21]);
+                    this.vPit.Value = decimal.Parse(projectFields[22]);
+                    this.columnBox.Value = int.Parse(projectFields[13]);
+                    this.rowBox.Value = int.Parse(projectFields[14]);
+                    this.labelProductNameL.Text = projectFields[18];
                 }
                 catch (Exception)
                 {

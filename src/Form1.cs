@@ -76,9 +76,9 @@ namespace BarcodeGenerator
 
 		private LabelProductForm lpf = new LabelProductForm();
 
-		private string dilim = "@:@";
+		private string fieldDelimiter = "@:@";
 
-		private string dilim1 = "@;@";
+		private string itemDelimiter = "@;@";
 
 		private string topMText = ".2";
 

@@ -22,7 +22,7 @@ namespace BarcodeGenerator
 
         public bool InsertOrUpdateData(string query, string tablename, params OleDbParameter[] parameters)
         {
-            bool flag = false;
+            bool rowsChanged = false;
 
             try
             {
@@ -35,22 +35,22 @@ namespace BarcodeGenerator
                 int rows = command.ExecuteNonQuery();
                 if (rows >= 1)
                 {
-                    flag = true;
+                    rowsChanged = true;
                 }
                 else
                 {
-                    flag = false;
+                    rowsChanged = false;
                 }
             }
             catch (Exception)
             {
-                flag = false;
+                rowsChanged = false;
             }
             finally
             {
                 Connection.Close();
             }
-            return flag;
+            return rowsChanged;
         }
         public DataTable GetData(string query, string tablename)
         {
