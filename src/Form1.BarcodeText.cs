@@ -28,13 +28,11 @@ namespace BarcodeGenerator
                 // just below.
                 int addHeight = 8;
                 graphic = System.Drawing.Graphics.FromImage(image);
-                MeasureItemEventArgs mie = new MeasureItemEventArgs(graphic, 2);
-                SizeF textExtent = mie.Graphics.MeasureString(text, barcodeFont);
-                // The first and last characters are measured on their own because they are drawn
-                // outside the bar groups, at the left edge and flush right; an empty text throws
-                // here, so callers must pass at least one character.
-                SizeF charSize = mie.Graphics.MeasureString("" + text.ToCharArray()[0], barcodeFont);
-                SizeF lastCharSize = mie.Graphics.MeasureString("" + text.ToCharArray()[text.Length - 1], barcodeFont);
+                SizeF textExtent = graphic.MeasureString(text, barcodeFont);
+                // The last character is measured on its own because it is drawn outside the bar
+                // groups, flush right; an empty text throws here, so callers must pass at least
+                // one character.
+                SizeF lastCharSize = graphic.MeasureString("" + text.ToCharArray()[text.Length - 1], barcodeFont);
                 float width = image.Width;
                 // The bitmap is at least as tall as the measured text and at least 8 bar-widths,
                 // so a small font still leaves room for the squeezed barcode.
@@ -58,8 +56,8 @@ namespace BarcodeGenerator
                     // The two 42-module windows, starting at modules 12 and 58, are blanked so the
                     // digits can sit in the gaps between guard bars; with barWidth 3 the left
                     // window spans x 36 to 162.
-                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    RectangleF rightWindow = new RectangleF(58 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, 42 * (int)barWidth.Value, height);
+                    RectangleF rightWindow = new RectangleF(58 * (int)barWidth.Value, 0, 42 * (int)barWidth.Value, height);
                     g.FillRectangle(brush, rightWindow);
                     g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
@@ -68,13 +66,13 @@ namespace BarcodeGenerator
 
                         // The style 0 text splits as 1 + 5 + 5 + 1 characters, so it needs at
                         // least 12 characters or Substring throws.
-                        SizeF fSize = mie.Graphics.MeasureString(text.Substring(1, 5), barcodeFont);
+                        SizeF fSize = graphic.MeasureString(text.Substring(1, 5), barcodeFont);
                         float fWidth = fSize.Width;
-                        g.DrawString("" + text.Substring(1, 5), barcodeFont, tBrush, 12 * (int)barWidth.Value + ((42) * (int)barWidth.Value - fWidth) / 2, 0);
+                        g.DrawString("" + text.Substring(1, 5), barcodeFont, tBrush, 12 * (int)barWidth.Value + (42 * (int)barWidth.Value - fWidth) / 2, 0);
 
-                        SizeF eSize = mie.Graphics.MeasureString(text.Substring(6, 5), barcodeFont);
+                        SizeF eSize = graphic.MeasureString(text.Substring(6, 5), barcodeFont);
                         float eWdith = eSize.Width;
-                        g.DrawString("" + text.Substring(6, 5), barcodeFont, tBrush, 58 * (int)barWidth.Value + ((42) * (int)barWidth.Value - eWdith) / 2, 0);
+                        g.DrawString("" + text.Substring(6, 5), barcodeFont, tBrush, 58 * (int)barWidth.Value + (42 * (int)barWidth.Value - eWdith) / 2, 0);
 
                         // The trailing check digit is drawn only when it is not both auto-added
                         // and hidden.
@@ -87,16 +85,16 @@ namespace BarcodeGenerator
                 }
                 if (styleList.SelectedIndex == 1)
                 {
-                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, 42 * (int)barWidth.Value, height);
                     g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
                         g.DrawString("" + text.ToCharArray()[0], barcodeFont, tBrush, 0, 0);
                         // Style 1 draws one group of six after the leading digit, which needs at
                         // least 8 characters.
-                        SizeF fSize = mie.Graphics.MeasureString(text.Substring(1, 6), barcodeFont);
+                        SizeF fSize = graphic.MeasureString(text.Substring(1, 6), barcodeFont);
                         float fWidth = fSize.Width;
-                        g.DrawString("" + text.Substring(1, 6), barcodeFont, tBrush, 12 * (int)barWidth.Value + ((42) * (int)barWidth.Value - fWidth) / 2, 0);
+                        g.DrawString("" + text.Substring(1, 6), barcodeFont, tBrush, 12 * (int)barWidth.Value + (42 * (int)barWidth.Value - fWidth) / 2, 0);
                         g.DrawString("" + text.ToCharArray()[text.Length - 1], barcodeFont, tBrush, width - lastCharSize.Width, 0);
                     }
                 }
@@ -104,30 +102,30 @@ namespace BarcodeGenerator
                 // Styles 2 and 24 share one layout: a leading digit, then two groups of six.
                 if (styleList.SelectedIndex == 2 || styleList.SelectedIndex == 24)
                 {
-                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
-                    RectangleF rightWindow = new RectangleF(58 * (int)barWidth.Value, 0, (42) * (int)barWidth.Value, height);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, 42 * (int)barWidth.Value, height);
+                    RectangleF rightWindow = new RectangleF(58 * (int)barWidth.Value, 0, 42 * (int)barWidth.Value, height);
                     g.FillRectangle(brush, rightWindow);
                     g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
                         g.DrawString("" + text.ToCharArray()[0], barcodeFont, tBrush, 0, 0);
-                        SizeF fSize = mie.Graphics.MeasureString(text.Substring(1, 6), barcodeFont);
+                        SizeF fSize = graphic.MeasureString(text.Substring(1, 6), barcodeFont);
                         float fWidth = fSize.Width;
-                        g.DrawString("" + text.Substring(1, 6), barcodeFont, tBrush, 12 * (int)barWidth.Value + ((42) * (int)barWidth.Value - fWidth) / 2, 0);
+                        g.DrawString("" + text.Substring(1, 6), barcodeFont, tBrush, 12 * (int)barWidth.Value + (42 * (int)barWidth.Value - fWidth) / 2, 0);
 
                         // When the checksum is added but hidden, only five digits are drawn in the
                         // right group, so the text can be one character shorter.
                         if (!(addChecksum.Checked && !showChecksum.Checked))
                         {
-                            SizeF eSize = mie.Graphics.MeasureString(text.Substring(7, 6), barcodeFont);
+                            SizeF eSize = graphic.MeasureString(text.Substring(7, 6), barcodeFont);
                             float eWdith = eSize.Width;
-                            g.DrawString("" + text.Substring(7, 6), barcodeFont, tBrush, 58 * (int)barWidth.Value + ((42) * (int)barWidth.Value - eWdith) / 2, 0);
+                            g.DrawString("" + text.Substring(7, 6), barcodeFont, tBrush, 58 * (int)barWidth.Value + (42 * (int)barWidth.Value - eWdith) / 2, 0);
                         }
                         else
                         {
-                            SizeF eSize = mie.Graphics.MeasureString(text.Substring(7, 5), barcodeFont);
+                            SizeF eSize = graphic.MeasureString(text.Substring(7, 5), barcodeFont);
                             float eWdith = eSize.Width;
-                            g.DrawString("" + text.Substring(7, 5), barcodeFont, tBrush, 58 * (int)barWidth.Value + ((42) * (int)barWidth.Value - eWdith) / 2, 0);
+                            g.DrawString("" + text.Substring(7, 5), barcodeFont, tBrush, 58 * (int)barWidth.Value + (42 * (int)barWidth.Value - eWdith) / 2, 0);
                         }
                     }
                 }
@@ -136,27 +134,27 @@ namespace BarcodeGenerator
                 {
                     // Style 3 uses two 28-module windows at modules 12 and 44, with no digit
                     // outside the guard bars.
-                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, (28) * (int)barWidth.Value, height);
-                    RectangleF rightWindow = new RectangleF(44 * (int)barWidth.Value, 0, (28) * (int)barWidth.Value, height);
+                    RectangleF leftWindow = new RectangleF(12 * (int)barWidth.Value, 0, 28 * (int)barWidth.Value, height);
+                    RectangleF rightWindow = new RectangleF(44 * (int)barWidth.Value, 0, 28 * (int)barWidth.Value, height);
                     g.FillRectangle(brush, rightWindow);
                     g.FillRectangle(brush, leftWindow);
                     if (!hideTextBox.Checked)
                     {
-                        SizeF fSize = mie.Graphics.MeasureString(text.Substring(0, 4), barcodeFont);
+                        SizeF fSize = graphic.MeasureString(text.Substring(0, 4), barcodeFont);
                         float fWidth = fSize.Width;
-                        g.DrawString("" + text.Substring(0, 4), barcodeFont, tBrush, 12 * (int)barWidth.Value + ((28) * (int)barWidth.Value - fWidth) / 2, 0);
+                        g.DrawString("" + text.Substring(0, 4), barcodeFont, tBrush, 12 * (int)barWidth.Value + (28 * (int)barWidth.Value - fWidth) / 2, 0);
 
                         if (!(addChecksum.Checked && !showChecksum.Checked))
                         {
-                            SizeF eSize = mie.Graphics.MeasureString(text.Substring(4, 4), barcodeFont);
+                            SizeF eSize = graphic.MeasureString(text.Substring(4, 4), barcodeFont);
                             float eWdith = eSize.Width;
-                            g.DrawString("" + text.Substring(4, 4), barcodeFont, tBrush, 44 * (int)barWidth.Value + ((28) * (int)barWidth.Value - eWdith) / 2, 0);
+                            g.DrawString("" + text.Substring(4, 4), barcodeFont, tBrush, 44 * (int)barWidth.Value + (28 * (int)barWidth.Value - eWdith) / 2, 0);
                         }
                         else
                         {
-                            SizeF eSize = mie.Graphics.MeasureString(text.Substring(4, 3), barcodeFont);
+                            SizeF eSize = graphic.MeasureString(text.Substring(4, 3), barcodeFont);
                             float eWdith = eSize.Width;
-                            g.DrawString("" + text.Substring(4, 3), barcodeFont, tBrush, 44 * (int)barWidth.Value + ((28) * (int)barWidth.Value - eWdith) / 2, 0);
+                            g.DrawString("" + text.Substring(4, 3), barcodeFont, tBrush, 44 * (int)barWidth.Value + (28 * (int)barWidth.Value - eWdith) / 2, 0);
                         }
                     }
                 }
@@ -171,8 +169,7 @@ namespace BarcodeGenerator
             else
             {
                 graphic = System.Drawing.Graphics.FromImage(image);
-                MeasureItemEventArgs mie = new MeasureItemEventArgs(graphic, 2);
-                SizeF textExtent = mie.Graphics.MeasureString(text, barcodeFont);
+                SizeF textExtent = graphic.MeasureString(text, barcodeFont);
                 // The bitmap is as wide as the barcode or the text, whichever is larger, so long
                 // text is not clipped.
                 float width = System.Math.Max(textExtent.Width, image.Width);
@@ -421,7 +418,7 @@ namespace BarcodeGenerator
                 case 5:
                     // Style 5 is never rejected here; it only shows the expected (ai)Data format.
                     explainationText = "Use the following format for number field: (ai)Data. \r\nFor example: '(10)1234(01)56789'.";
-                    messageBox.Text = "Use the following format for number field: (ai)Data. \r\nFor example: '(10)1234(01)56789'.";
+                    messageBox.Text = explainationText;
                     return false;
                 case 6:
                 case 13:
@@ -943,7 +940,7 @@ namespace BarcodeGenerator
 
             //Next we'll paint the TabItem with our Fill Brush and TabItem Text        
             e.Graphics.FillRectangle(FillBrush, ItemRect);
-            e.Graphics.DrawString(CurrentTab.Text, e.Font, TextBrush, (RectangleF)ItemRect, sf);
+            e.Graphics.DrawString(CurrentTab.Text, e.Font, TextBrush, ItemRect, sf);
 
             // The transform must be reset because the Graphics object is shared by all tab items;
             // otherwise the next tab would be drawn rotated and offset.

@@ -165,7 +165,7 @@ namespace BarcodeGenerator
                 // could never find enough unique values and would not finish.
                 if (randLen < 5)
                 {
-                    long possibleValues = (long)(Math.Pow(10, (double)randLen) - Math.Pow(10, (double)(randLen - 1)));
+                    long possibleValues = (long)(Math.Pow(10, randLen) - Math.Pow(10, randLen - 1));
                     if (randNum > possibleValues)
                     {
                         MessageBox.Show("Length is too less. Please increase the length", "List Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -178,7 +178,6 @@ namespace BarcodeGenerator
                 {
                     randNum = 5000;
                     randCount.Text = "5000";
-                    randCount.Text = "5000";
                 }
                 string[] randList = new string[randNum];
                 int randItr = 0;
@@ -189,7 +188,7 @@ namespace BarcodeGenerator
                 {
                     bool randPresent = false;
                     // A random value is drawn in the range 0 to 10^n - 1.
-                    randValue = (long)(Math.Pow(10, (double)randLen) * randNumber.NextDouble());
+                    randValue = (long)(Math.Pow(10, randLen) * randNumber.NextDouble());
                     randString = "" + randValue;
                     // Duplicates are found by a linear scan of the values already accepted. The
                     // cost grows with the square of the count, which is one reason the count is
@@ -236,7 +235,7 @@ namespace BarcodeGenerator
                     barcodeList.Items.AddRange(constList);
                     saveListToArray();
                 }catch(Exception exception){
-                    MessageBox.Show(Convert.ToString(exception.Message));
+                    MessageBox.Show(exception.Message);
                 }
             }
         }
@@ -363,7 +362,7 @@ namespace BarcodeGenerator
                 }
                 if (randLen < 5)
                 {
-                    long possibleValues = (long)(Math.Pow(10, (double)randLen) - Math.Pow(10, (double)(randLen - 1)));
+                    long possibleValues = (long)(Math.Pow(10, randLen) - Math.Pow(10, randLen - 1));
                     if (randNum > possibleValues)
                     {
                         MessageBox.Show("Length is too less. Please increase the length", "List Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -374,7 +373,6 @@ namespace BarcodeGenerator
                 {
                     randNum = 5000;
                     randCount.Text = "5000";
-                    randCount.Text = "5000";
                 }
                 string[] randList = new string[randNum];
                 int randItr = 0;
@@ -384,7 +382,7 @@ namespace BarcodeGenerator
                 while (randItr < randNum)
                 {
                     bool randPresent = false;
-                    randValue = (long)(Math.Pow(10, (double)randLen) * randNumber.NextDouble());
+                    randValue = (long)(Math.Pow(10, randLen) * randNumber.NextDouble());
                     randString = "" + randValue;
                     for (int i = 0; i < randItr; i++)
                     {
@@ -422,7 +420,7 @@ namespace BarcodeGenerator
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(Convert.ToString(exception.Message));
+                    MessageBox.Show(exception.Message);
                 }
             }
         }

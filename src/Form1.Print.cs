@@ -48,8 +48,7 @@ namespace BarcodeGenerator
             {
                 // Each page takes the next printRows * printCols images. For example, with 3 rows
                 // and 4 columns, page 2 (pageNumber 1) starts at image 12.
-                int imageNum;
-                imageNum = pageNumber * printRows * printCols;
+                int imageNum = pageNumber * printRows * printCols;
 
                 bool loop = true;
 
@@ -91,11 +90,6 @@ namespace BarcodeGenerator
             else
             {
                 // In single mode, the same image is repeated in every cell of the grid.
-                Image originalImage = new Bitmap(image);
-                Bitmap upscaledImage = new Bitmap(image.Width * 3, image.Height * 3);
-
-                upscaledImage.SetResolution(3 * screenDpiX, 3 * screenDpiY);
-
                 for (int i = 0; i < printRows; i++)
                 {
                     for (int j = 0; j < printCols; j++)
@@ -116,8 +110,6 @@ namespace BarcodeGenerator
                             e.Graphics.DrawImage(image, j * labelWidth + (labelWidth - image.Width / (screenDpiX / defaultPrinterDPI)) / 2 + leftMargin + j * hGap, i * labelPrintHeight + (labelPrintHeight - image.Height / (screenDpiY / defaultPrinterDPI)) / 2 + topMargin + i * vGap);
                     }
                 }
-                originalImage.Dispose();
-                upscaledImage.Dispose();
             }
             // pageNumber moves forward once per printed page. When it reaches pageCount, it goes
             // back to 0, so the next preview or print job starts again at page 0.
@@ -191,8 +183,7 @@ namespace BarcodeGenerator
                     {
                         manualAllign.Checked = true;
 
-                        Label[] labels;
-                        labels = Prog.getDefaultLabels();
+                        Label[] labels = Prog.getDefaultLabels();
 
                         // Label sizes are stored in inches, while PaperSize uses hundredths of an
                         // inch. For example, 8.5 becomes 850.
@@ -616,9 +607,9 @@ namespace BarcodeGenerator
                 // The image size in pixels divided by the DPI gives the minimum label size in
                 // inches. For example, 288 px at 96 DPI needs 3 in.
                 if (((float)Lwidth.Value) < image.Width / screenDpiX)
-                    Lwidth.Value = (decimal)(image.Width / (float)screenDpiX);
+                    Lwidth.Value = (decimal)(image.Width / screenDpiX);
                 if (((float)Lheight.Value) < image.Height / screenDpiY)
-                    Lheight.Value = (decimal)(image.Height / (float)screenDpiY);
+                    Lheight.Value = (decimal)(image.Height / screenDpiY);
 
                 if (hPit.Value < Lwidth.Value)
                     hPit.Value = Lwidth.Value;
@@ -629,9 +620,6 @@ namespace BarcodeGenerator
                 // inch.
                 hPit.Maximum = Lwidth.Maximum = paperSize.Width / new decimal(100);
                 vPit.Maximum = Lheight.Maximum = paperSize.Height / new decimal(100);
-
-                Lwidth.Maximum = paperSize.Width / new decimal(100);
-                Lheight.Maximum = paperSize.Height / new decimal(100);
             }
             catch (Exception)
             {
@@ -687,7 +675,6 @@ namespace BarcodeGenerator
                 }
                 else
                 {
-                    captionListCountL.Enabled = false;
                     captionListCountL.Enabled = false;
                     captionListLabel.Enabled = false;
                     captionFromList.Enabled = false;

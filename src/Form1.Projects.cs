@@ -53,7 +53,7 @@ namespace BarcodeGenerator
                     {
                         for (int i = 0; i < this.barcodeListArray.Length; i++)
                         {
-                            writer.WriteLine(Convert.ToString(this.barcodeListArray[i]));
+                            writer.WriteLine(this.barcodeListArray[i]);
                         }
                     }
                     writer.Close();
@@ -66,14 +66,14 @@ namespace BarcodeGenerator
                     {
                         for (int j = 0; j < this.captionListArray.Length; j++)
                         {
-                            writer.WriteLine(Convert.ToString(this.captionListArray[j]));
+                            writer.WriteLine(this.captionListArray[j]);
                         }
                     }
                     writer.Close();
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(Convert.ToString(exception.Message));
+                    MessageBox.Show(exception.Message);
                     return;
                 }
             }
@@ -90,8 +90,7 @@ namespace BarcodeGenerator
             new ValueForm("Enter Prefix").ShowDialog();
             if (ValueForm.ok)
             {
-                int num;
-                for (num = 0; num < this.barcodeListArray.Length; num++)
+                for (int num = 0; num < this.barcodeListArray.Length; num++)
                 {
                     this.barcodeListArray[num] = ValueForm.value + this.barcodeListArray[num];
                 }
@@ -108,8 +107,7 @@ namespace BarcodeGenerator
             new ValueForm("Enter Prefix").ShowDialog();
             if (ValueForm.ok)
             {
-                int num;
-                for (num = 0; num < this.captionListArray.Length; num++)
+                for (int num = 0; num < this.captionListArray.Length; num++)
                 {
                     this.captionListArray[num] = ValueForm.value + this.captionListArray[num];
                 }
@@ -124,8 +122,7 @@ namespace BarcodeGenerator
             new ValueForm("Enter Suffix").ShowDialog();
             if (ValueForm.ok)
             {
-                int num;
-                for (num = 0; num < this.barcodeListArray.Length; num++)
+                for (int num = 0; num < this.barcodeListArray.Length; num++)
                 {
                     this.barcodeListArray[num] = this.barcodeListArray[num] + ValueForm.value;
                 }
@@ -140,8 +137,7 @@ namespace BarcodeGenerator
             new ValueForm("Enter Suffix").ShowDialog();
             if (ValueForm.ok)
             {
-                int num;
-                for (num = 0; num < this.captionListArray.Length; num++)
+                for (int num = 0; num < this.captionListArray.Length; num++)
                 {
                     this.captionListArray[num] = this.captionListArray[num] + ValueForm.value;
                 }
@@ -430,13 +426,13 @@ namespace BarcodeGenerator
             new LabelProductForm().ShowDialog();
             if (LabelProductForm.labelChanged)
             {
-                if (LabelProductForm.lWidth < Math.Round((decimal)(float)(this.image.Width / this.screenDpiX), 2))
+                if (LabelProductForm.lWidth < Math.Round((decimal)(this.image.Width / this.screenDpiX), 2))
                 {
-                    MessageBox.Show("Label Width is less than image Width.\r\nImage Width : " + Math.Round((decimal)(float)(this.image.Width / this.screenDpiX), 2) + "\r\nLabel Width : " + LabelProductForm.lWidth, "Label Width Error");
+                    MessageBox.Show("Label Width is less than image Width.\r\nImage Width : " + Math.Round((decimal)(this.image.Width / this.screenDpiX), 2) + "\r\nLabel Width : " + LabelProductForm.lWidth, "Label Width Error");
                 }
                 else
                 {
-                    if (LabelProductForm.lHeight >= Math.Round((decimal)(float)(this.image.Height / this.screenDpiX), 2))
+                    if (LabelProductForm.lHeight >= Math.Round((decimal)(this.image.Height / this.screenDpiX), 2))
                     {
                         this.pageWidth = LabelProductForm.pageWidth;
                         this.pageHeight = LabelProductForm.pageHeight;
@@ -461,7 +457,7 @@ namespace BarcodeGenerator
                     }
                     else
                     {
-                        MessageBox.Show("Label Height is less than image Height.\r\nImage Height : " + Math.Round((decimal)(float)(this.image.Height / this.screenDpiX), 2) + "\r\nLabel Height : " + LabelProductForm.lHeight, "Label Height Error");
+                        MessageBox.Show("Label Height is less than image Height.\r\nImage Height : " + Math.Round((decimal)(this.image.Height / this.screenDpiX), 2) + "\r\nLabel Height : " + LabelProductForm.lHeight, "Label Height Error");
                     }
                 }
             }
@@ -653,8 +649,8 @@ namespace BarcodeGenerator
                         projectFields[24],
                         int.Parse(projectFields[25]),
                         int.Parse(projectFields[26]));
-                    this.pageWidth = (int)((float)int.Parse(projectFields[25]) * this.screenDpiX / 100f);
-                    this.pageHeight = (int)((float)int.Parse(projectFields[26]) * this.screenDpiX / 100f);
+                    this.pageWidth = (int)(int.Parse(projectFields[25]) * this.screenDpiX / 100f);
+                    this.pageHeight = (int)(int.Parse(projectFields[26]) * this.screenDpiX / 100f);
                     this.paperNameL.Text = projectFields[24];
                     this.printerNameL.Text = projectFields[23];
                     this.printDoc.PrinterSettings = this.printerSettings;
@@ -802,8 +798,8 @@ namespace BarcodeGenerator
                         int.Parse(projectFields[26]));
                     // Paper size from the file is in hundredths of an inch, so it is scaled by
                     // screen DPI. Example: 850 at 96 DPI gives 850 * 96 / 100 = 816 pixels.
-                    this.pageWidth = (int)((float)int.Parse(projectFields[25]) * this.screenDpiX / 100f);
-                    this.pageHeight = (int)((float)int.Parse(projectFields[26]) * this.screenDpiX / 100f);
+                    this.pageWidth = (int)(int.Parse(projectFields[25]) * this.screenDpiX / 100f);
+                    this.pageHeight = (int)(int.Parse(projectFields[26]) * this.screenDpiX / 100f);
                     this.paperNameL.Text = projectFields[24];
                     this.printerNameL.Text = projectFields[23];
                     this.printDoc.PrinterSettings = this.printerSettings;

@@ -575,7 +575,6 @@ namespace BarcodeGenerator
 				// cropping, the height label and the project snapshot that follow the switch.
 				case 25:
 				{
-					new QRCode();
 					image = QRCode.QRImage(barcodeValueBoxText);
 					barcodeText = barcodeValueBoxText;
 					drawCaptionImage();
@@ -739,9 +738,9 @@ namespace BarcodeGenerator
 			{
 				text = "Barcode Error! Please Enter Right Code";
 			}
-			MeasureItemEventArgs measureItemEventArgs = new MeasureItemEventArgs(Graphics.FromImage(image), 2);
-			SizeF textSize = measureItemEventArgs.Graphics.MeasureString(text, errorFont);
-			measureItemEventArgs.Graphics.Dispose();
+			Graphics measureGraphics = Graphics.FromImage(image);
+			SizeF textSize = measureGraphics.MeasureString(text, errorFont);
+			measureGraphics.Dispose();
 			// Width is the wider of the text and 100 px, plus a 50 px margin, e.g. 180 px text
 			// gives 230. Height is fixed at 100, so the zero-height guard below never fires.
 			float width = Math.Max(textSize.Width, 100f) + 50f;
@@ -769,9 +768,9 @@ namespace BarcodeGenerator
 
 		public void drawCaptionImage()
 		{
-			MeasureItemEventArgs measureItemEventArgs = new MeasureItemEventArgs(Graphics.FromImage(image), 2);
-			SizeF textSize = measureItemEventArgs.Graphics.MeasureString(captionBoxText, captionFont);
-			measureItemEventArgs.Graphics.Dispose();
+			Graphics measureGraphics = Graphics.FromImage(image);
+			SizeF textSize = measureGraphics.MeasureString(captionBoxText, captionFont);
+			measureGraphics.Dispose();
 			// The caption bitmap is at least as wide as the current image plus 5 px, so the merge
 			// above the bars lines up. Its height is 1.2 times the text height, or 5 px when the
 			// caption is hidden.
