@@ -154,7 +154,7 @@ namespace BarcodeGenerator
 				barListCountLabel.Text = "";
 				captionListCountLabel.Text = "";
 				// Reads DPI from the screen device context so the inch readouts match the display.
-				// GetDC is declared elsewhere.
+				// GetDC (user32.dll) is declared in Form1.Designer.cs.
 				using (Graphics graphics = Graphics.FromHdc(GetDC(IntPtr.Zero)))
 				{
 					screenDpiX = graphics.DpiX;
